@@ -1,0 +1,128 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+
+using System.Data.Objects;
+using System.Data.Objects.SqlClient;
+
+using System.Data;
+
+namespace mileRel
+{
+    /// <summary>
+    /// Interaction logic for AddManufacturer.xaml
+    /// </summary>
+    public partial class AddManufacturer : Window
+    {
+        private Guid _recNo = Guid.Empty;
+        /// <summary>
+        /// Entity Framework metadata resources for the ValraTo model, passed with every context
+        /// this dialog creates.
+        /// </summary>
+        private string _metaData = "res://*/ModelEhr_Vc.csdl|res://*/ModelEhr_Vc.ssdl|res://*/ModelEhr_Vc.msl";
+        private bool _Isnew = false;
+
+        /// <summary>
+        /// New selects insert or update; recno is the key of the record to edit and is ignored when
+        /// New is true.
+        /// </summary>
+        public AddManufacturer(bool New, Guid recno)
+        {
+            InitializeComponent();
+            _Isnew = New;
+            _recNo = recno;
+            LoadData();
+        }
+
+        private void LoadData()
+        {
+            try
+            {
+
+                // Nothing is loaded for a new record or an empty key, so the fields start blank.
+                if (!_Isnew && _recNo != Guid.Empty)
+                {
+                    // A short-lived context per load, disposed here, so entities read now are not
+                    // tracked when saving.
+                    using (Ehr_VcEntities DbContact_ = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData)))
+                    {
+                        var mnuf = DbContact_.mileRelManufacturer.Where(manu => manu.RecNo == _recNo).FirstOrDefault();
+                        // If no row has this key, the query yields null and this line throws; the
+                        // catch below shows the message and the fields stay blank.
+                        Manufacturer.Text = mnuf.Manufacturer;
+                        MVXCode.Text = mnuf.MVXCode;
+                    }
+                }
+            }
+
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.Message);
+            }
+        }
+
+        private void Ok_Menu_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                // check whether manufacturer exists
+                if (Manufacturer.Text != "" && Manufacturer.Text != null)
+                {
+                    // A separate context from the one used in LoadData, so the record to edit is
+                    // read again before it is changed.
+                    using (Ehr_VcEntities DbContact_ = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData)))
+                    {
+                        if (_Isnew)
+                        {
+
+                            // The duplicate check compares the exact text in the database query,
+                            // so matching of case and spacing depends on the database collation.
+                            if (!DbContact_.mileRelManufacturer.Any(C => C.Manufacturer == this.Manufacturer.Text))
+                            {
+                                // create manufacturer
+                                Guid vm = System.Guid.NewGuid(); ;
+                                var mfn_ = mileRelManufacturer.CreatemileRelManufacturer(vm, Manufacturer.Text);
+                                mfn_.MVXCode = MVXCode.Text;
+                                DbContact_.mileRelManufacturer.AddObject(mfn_);
+                                DbContact_.SaveChanges();
+                            }
+
+                            else
+                            {
+                                MessageBox.Show("The manufacturer already exists");
+                            }
+
+                        }
+                        else
+                        {
+                            // In edit mode there is no duplicate-name check, so an edit can rename
+                            // a record to a name another record already has.
+                            mileRelManufacturer mfn_ = DbContact_.mileRelManufacturer.Where(manu => manu.RecNo == _recNo).FirstOrDefault();
+                            mfn_.Manufacturer = Manufacturer.Text;
+                            mfn_.MVXCode = MVXCode.Text;
+                            DbContact_.SaveChanges();
+                        }
+                    }
+
+                }
+                else
+                {
+                    MessageBox.Show("Enter Manufacturer Name");
+                }
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.Message);
+            }
+            // The dialog closes after every OK click, including after the duplicate warning or an
+            // error, so the user must reopen it to retry.
+            this.Close();
+        }
+
+        private void Cancel_menu_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
