@@ -1,0 +1,8 @@
+// Stand-in for NHapi.Model.V251 (the NHapi HL7 library is not served by NuGet here).
+namespace NHapi.Model.V251.Group
+{
+    /// <summary>Placeholder: HL7_251/Segment/QPD.cs imports this namespace and uses nothing from it.</summary>
+    internal static class GroupNamespace
+    {
+    }
+}
