@@ -50,7 +50,7 @@ namespace mileRel
 		private List<VcCodeSet> _codeSetPhinVsList = new List<VcCodeSet>();
 		private List<VcCodeSet> _codeSetCDCGS1VISList = new List<VcCodeSet>();
 
-		private mileRel _vcInfo = null;
+		private Ehr_Vc _vcInfo = null;
 		private List<mileRelObservation> _obsList = new List<mileRelObservation>();
 		VaccineHelper vchelper = new VaccineHelper();
 		private List<mileRelManufacturer> _codeSetMvxList_Local = new List<mileRelManufacturer>();
@@ -772,7 +772,7 @@ namespace mileRel
 			// fields below are overwritten.
 			if (_vcInfo == null)
 			{
-				_vcInfo = new mileRel();
+				_vcInfo = new Ehr_Vc();
 				_vcInfo.RecNo = Guid.NewGuid();
 				_vcInfo.PatId = _patId;
 				_vcInfo.DctId = _dctId;

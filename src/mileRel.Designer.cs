@@ -1,6 +1,6 @@
 #region EDM Relationship Metadata
 
-[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Ehr_VcModel", "FK_mileRel_talriraPat", "talriraPat", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::mileRel.talriraPat), "mileRel", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::mileRel.mileRel))]
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Ehr_VcModel", "FK_mileRel_talriraPat", "talriraPat", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(global::mileRel.talriraPat), "mileRel", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(global::mileRel.Ehr_Vc))]
 
 #endregion
 
@@ -14,7 +14,7 @@ namespace mileRel
     [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Ehr_VcModel", Name="mileRel")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class mileRel : global::System.Data.Objects.DataClasses.EntityObject
+    public class Ehr_Vc : global::System.Data.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -24,9 +24,9 @@ namespace mileRel
         /// <param name="recNo">Initial value of the RecNo property.</param>
         /// <param name="patId">Initial value of the PatId property.</param>
         /// <param name="vaccineName">Initial value of the VaccineName property.</param>
-        public static mileRel CreatemileRel(global::System.Guid recNo, global::System.String patId, global::System.String vaccineName)
+        public static Ehr_Vc CreatemileRel(global::System.Guid recNo, global::System.String patId, global::System.String vaccineName)
         {
-            mileRel mileRel = new mileRel();
+            Ehr_Vc mileRel = new Ehr_Vc();
             mileRel.RecNo = recNo;
             mileRel.PatId = patId;
             mileRel.VaccineName = vaccineName;

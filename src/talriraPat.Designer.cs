@@ -3178,17 +3178,17 @@ namespace mileRel
         [SoapIgnore()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [EdmRelationshipNavigationPropertyAttribute("Ehr_VcModel", "FK_mileRel_talriraPat", "mileRel")]
-        public EntityCollection<mileRel> mileRel
+        public EntityCollection<Ehr_Vc> mileRel
         {
             get
             {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<mileRel>("Ehr_VcModel.FK_mileRel_talriraPat", "mileRel");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Ehr_Vc>("Ehr_VcModel.FK_mileRel_talriraPat", "mileRel");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<mileRel>("Ehr_VcModel.FK_mileRel_talriraPat", "mileRel", value);
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Ehr_Vc>("Ehr_VcModel.FK_mileRel_talriraPat", "mileRel", value);
                 }
             }
         }
