@@ -272,7 +272,7 @@ namespace mileRel.Controller
         //====. Helper methods 
         //===========================
 
-        private string ParseMSH(MSH msh, string message)
+        internal static string ParseMSH(MSH msh, string message)
         {
             // MSH-1 is the field separator itself, so after the encoding characters in MSH-2 a
             // single separator starts MSH-3.
