@@ -6,13 +6,13 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using xrxCm_ConnStr;
+using talriraCm_ConnStr;
 using mileRel.CodeSetServiceReference;
 using mileRel.Controller;
 using System.Data.Objects;
 using xrxDcDctSrch;
 using System.Data;
-using xrxDcVacSrch;
+using talriraDcVacSrch;
 using System.ComponentModel;
 
 namespace mileRel
@@ -34,7 +34,7 @@ namespace mileRel
 		private Ehr_VcEntities _context;
 
 		private string _metaData = "res://*/ModelEhr_Vc.csdl|res://*/ModelEhr_Vc.ssdl|res://*/ModelEhr_Vc.msl";
-		private xrxPat _patInfo = null;
+		private talriraPat _patInfo = null;
 		private string _connectionString = string.Empty;
 		private ImmunizationDbController _cntrlr = null;
 		private BackgroundWorker _bwWorker = null;
@@ -79,7 +79,7 @@ namespace mileRel
 		{
 			try
 			{
-				_connectionString = xrxCm_ConnStr.ConnStr.ConnectionString;
+				_connectionString = talriraCm_ConnStr.ConnStr.ConnectionString;
 				_cntrlr = new ImmunizationDbController(_context);
 
 				CodeSetServiceClient client = new CodeSetServiceClient();
@@ -233,7 +233,7 @@ namespace mileRel
 
             // This runs after every Save click, including after validation fails or an exception
             // is caught.
-            xrxCmSql.sql.VaccinationAdd(_patId);
+            talriraCmSql.sql.VaccinationAdd(_patId);
 		}
 
 		private void mnuClose_Click(object sender, RoutedEventArgs e)
@@ -749,7 +749,7 @@ namespace mileRel
 			try
 			{
 				Ehr_VcEntities context = new Ehr_VcEntities(ConnStr.EFConnectionString(_metaData));
-				DateTime? birthdate = context.xrxPats.Where(pat => pat.PatId == patid).Select(pat => pat.Birthdate).FirstOrDefault();
+				DateTime? birthdate = context.talriraPats.Where(pat => pat.PatId == patid).Select(pat => pat.Birthdate).FirstOrDefault();
 				if (birthdate.HasValue)
 				{
 					TimeSpan ageInDays = vaccDate.Subtract(Convert.ToDateTime(birthdate));
@@ -1209,7 +1209,7 @@ namespace mileRel
         {
             try
             {
-                xrxSys.Sys.PdfShow("CodesFundingSource");
+                talriraSys.Sys.PdfShow("CodesFundingSource");
             }
             catch (Exception ex)
             {
