@@ -160,7 +160,7 @@ namespace mileRel
                     // OrderNo 1. Otherwise it is the highest plus one: 4 becomes 5.
                     var test = (from p in dbContext.mileRelList
                                 where p.VaccineType == _VaccineType
-                                select p.OrderNo).Max();
+                                select (short?)p.OrderNo).Max();
                     // The short cast wraps once the maximum reaches 32767.
                     if (test != null) ins.OrderNo = (short)(test + 1);
                     else ins.OrderNo = 1;

@@ -1051,7 +1051,7 @@ namespace mileRel
 							isChanged = true;
 						}
 
-						if (_vcInfo.AdministeredUnits != Unit.Text)
+						if (_vcInfo.AdministeredUnits != UnitCode.Text)
 						{
 						isChanged = true;
 						}

@@ -50,7 +50,9 @@ namespace ImmunizationHost
                     return 1;
             }
 
-            new Application().Run(window);
+            // The windows are dialogs: some set DialogResult when they close.
+            new Application();
+            window.ShowDialog();
             return 0;
         }
     }

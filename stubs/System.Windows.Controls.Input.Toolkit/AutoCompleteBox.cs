@@ -39,19 +39,19 @@ namespace System.Windows.Controls
         }
 
         /// <summary>
-        /// With FilterMode Contains only the items holding the typed text are offered; with None,
-        /// all of them.
+        /// TextChanged is raised first, so a handler may still set FilterMode; then, with
+        /// FilterMode Contains, only the items holding the typed text are offered; with None, all.
         /// </summary>
         private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             AutoCompleteBox box = (AutoCompleteBox)d;
             string text = (string)e.NewValue ?? string.Empty;
+            box.RaiseEvent(new RoutedEventArgs(TextChangedEvent, box));
             if (box.FilterMode == AutoCompleteFilterMode.Contains && text.Length > 0)
                 box.Items.Filter = item => item != null && item.ToString().IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
             else
                 box.Items.Filter = null;
             box.IsDropDownOpen = box.IsKeyboardFocusWithin && !box.Items.IsEmpty;
-            box.RaiseEvent(new RoutedEventArgs(TextChangedEvent, box));
         }
     }
 }
