@@ -165,6 +165,28 @@ namespace mileRel.Tests
         }
 
         [Fact]
+        public void Vxu_WritesTheRecordedObservations()
+        {
+            string patId = DatabaseFixture.StorePatient(p => { }).PatId;
+            Ehr_Vc vc = Vaccination(patId, "20", 1);
+            vc.AdministrationNotes = "New immunization record";
+            // As FormAddEditObservation stores a coded value with its method, and a VIS.
+            mileRelObservation coded = new mileRelObservation { RecNo = Guid.NewGuid(), VcRecNo = vc.RecNo, ObsLoincCode = "64994-7", ObsValueCodeType = "HL70064", ObsValueCode = "V02", ObsMethodCode = "VXC40", ObsDateTime = new DateTime(2024, 3, 1) };
+            mileRelObservation vis = new mileRelObservation { RecNo = Guid.NewGuid(), VcRecNo = vc.RecNo, CVX = "20", PublishedDateTime = new DateTime(2021, 8, 6), PresentedDateTime = new DateTime(2024, 3, 1) };
+            Store(vc, coded, vis);
+
+            List<string> obx = Generate(patId, NoRegistrySettings()).Where(f => f[0] == "OBX").Select(f => string.Join("|", f)).ToList();
+
+            Assert.Equal(new[]
+            {
+                "OBX|1|CE|64994-7^Vaccine funding program eligibility category^LN|1|V02^VFC eligible - Medicaid/Medicaid Managed Care^HL70064||||||F|||20240301|||VXC40^^CDCPHINVS",
+                "OBX|2|CE|30956-7^Vaccine Type^LN|2|20^DTaP^CVX||||||F",
+                "OBX|3|TS|29768-9^Date vaccine information statement published^LN|2|20210806||||||F",
+                "OBX|4|TS|29769-7^Date vaccine information statement presented^LN|2|20240301||||||F",
+            }, obx);
+        }
+
+        [Fact]
         public void Vxu_CarriesTheRegistrySettingsInPD1()
         {
             string patId = DatabaseFixture.StorePatient(p => { }).PatId;
