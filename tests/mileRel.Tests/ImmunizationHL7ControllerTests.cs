@@ -175,15 +175,19 @@ namespace mileRel.Tests
             mileRelObservation vis = new mileRelObservation { RecNo = Guid.NewGuid(), VcRecNo = vc.RecNo, CVX = "20", PublishedDateTime = new DateTime(2021, 8, 6), PresentedDateTime = new DateTime(2024, 3, 1) };
             Store(vc, coded, vis);
 
-            List<string> obx = Generate(patId, NoRegistrySettings()).Where(f => f[0] == "OBX").Select(f => string.Join("|", f)).ToList();
-
+            // The rows come in no set order: each OBX is compared without OBX-1 (sequence) and OBX-4 (group).
+            List<string[]> obx = Generate(patId, NoRegistrySettings()).Where(f => f[0] == "OBX").ToList();
             Assert.Equal(new[]
             {
-                "OBX|1|CE|64994-7^Vaccine funding program eligibility category^LN|1|V02^VFC eligible - Medicaid/Medicaid Managed Care^HL70064||||||F|||20240301|||VXC40^^CDCPHINVS",
-                "OBX|2|CE|30956-7^Vaccine Type^LN|2|20^DTaP^CVX||||||F",
-                "OBX|3|TS|29768-9^Date vaccine information statement published^LN|2|20210806||||||F",
-                "OBX|4|TS|29769-7^Date vaccine information statement presented^LN|2|20240301||||||F",
-            }, obx);
+                "OBX|CE|30956-7^Vaccine Type^LN|20^DTaP^CVX||||||F",
+                "OBX|CE|64994-7^Vaccine funding program eligibility category^LN|V02^VFC eligible - Medicaid/Medicaid Managed Care^HL70064||||||F|||20240301|||VXC40^^CDCPHINVS",
+                "OBX|TS|29768-9^Date vaccine information statement published^LN|20210806||||||F",
+                "OBX|TS|29769-7^Date vaccine information statement presented^LN|20240301||||||F",
+            }, obx.Select(f => string.Join("|", f.Where((value, index) => index != 1 && index != 4))).OrderBy(l => l, StringComparer.Ordinal));
+            // The VIS observations form one group, the coded value another.
+            string visGroup = obx.Single(f => f[3].StartsWith("30956-7"))[4];
+            Assert.All(obx.Where(f => f[3].StartsWith("2976")), f => Assert.Equal(visGroup, f[4]));
+            Assert.NotEqual(visGroup, obx.Single(f => f[3].StartsWith("64994-7"))[4]);
         }
 
         [Fact]
