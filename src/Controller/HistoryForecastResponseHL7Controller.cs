@@ -62,19 +62,19 @@ namespace mileRel.Controller
                         response.MSH = ParseMSH(fields);
                         break;
                     case "MSA":
-                        response.MSA = new MSA() { MSA01_AcknowledgmentCode = Field(fields, 1), MSA02_MessageControlID = Field(fields, 2), MSA03_TextMessage = Field(fields, 3) };
+                        response.MSA = new MSA() { MSA01_AcknowledgmentCode = Item(fields, 1), MSA02_MessageControlID = Item(fields, 2), MSA03_TextMessage = Item(fields, 3) };
                         break;
                     case "ERR":
-                        response.ERR = new ERR() { ERR01_ErrorCodeAndLocation = Field(fields, 1), ERR02_ErrorLocation = Field(fields, 2), ERR03_HL7ErrorCode = Field(fields, 3), ERR04_Severity = Field(fields, 4), ERR05_ApplicationErrorCode = Field(fields, 5), ERR08_UserMessage = Field(fields, 8) };
+                        response.ERR = new ERR() { ERR01_ErrorCodeAndLocation = Item(fields, 1), ERR02_ErrorLocation = Item(fields, 2), ERR03_HL7ErrorCode = Item(fields, 3), ERR04_Severity = Item(fields, 4), ERR05_ApplicationErrorCode = Item(fields, 5), ERR08_UserMessage = Item(fields, 8) };
                         break;
                     case "QAK":
-                        response.QAK = new QAK() { QAK01_QueryTag = Field(fields, 1), QAK02_QueryResponseStatus = Field(fields, 2), QAK03_MessageQueryName = Field(fields, 3), QAK04_HitCount = Field(fields, 4), QAK05_ThisPayload = Field(fields, 5), QAK06_HitsRemaining = Field(fields, 6) };
+                        response.QAK = new QAK() { QAK01_QueryTag = Item(fields, 1), QAK02_QueryResponseStatus = Item(fields, 2), QAK03_MessageQueryName = Item(fields, 3), QAK04_HitCount = Item(fields, 4), QAK05_ThisPayload = Item(fields, 5), QAK06_HitsRemaining = Item(fields, 6) };
                         break;
                     case "QPD":
-                        response.QPD = new QPD() { QPD03_PatientList = ParsePersonInfoList(Field(fields, 3)), QPD04_PatientName = ParsePersonNameList(Field(fields, 4)), QPD06_PatientDateOfBirth = ParseDate(Field(fields, 6)), QPD07_PatientSex = Field(fields, 7) };
+                        response.QPD = new QPD() { QPD03_PatientList = ParsePersonInfoList(Item(fields, 3)), QPD04_PatientName = ParsePersonNameList(Item(fields, 4)), QPD06_PatientDateOfBirth = ParseDate(Item(fields, 6)), QPD07_PatientSex = Item(fields, 7) };
                         break;
                     case "PID":
-                        response.PID = new PID() { PID03_PatIdList = ParsePersonInfoList(Field(fields, 3)), PID05_PatName = ParsePersonNameList(Field(fields, 5)), PID07_BirthDate = ParseDate(Field(fields, 7)), PID08_Gender = Field(fields, 8) };
+                        response.PID = new PID() { PID03_PatIdList = ParsePersonInfoList(Item(fields, 3)), PID05_PatName = ParsePersonNameList(Item(fields, 5)), PID07_BirthDate = ParseDate(Item(fields, 7)), PID08_Gender = Item(fields, 8) };
                         break;
                     case "ORC":
                         package = new ImmunizationPackage() { ORC = ParseORC(fields), ObxList = new List<OBX>() };
@@ -86,7 +86,7 @@ namespace mileRel.Controller
                         break;
                     case "RXR":
                         if (package != null)
-                            package.RXR = new RXR() { RXR01_Route = ParseCE(Field(fields, 1)), RXR02_AdminSite = ParseCE(Field(fields, 2)) };
+                            package.RXR = new RXR() { RXR01_Route = ParseCE(Item(fields, 1)), RXR02_AdminSite = ParseCE(Item(fields, 2)) };
                         break;
                     case "OBX":
                         if (package != null)
@@ -225,20 +225,20 @@ namespace mileRel.Controller
         private MSH ParseMSH(string[] fields)
         {
             MSH msh = new MSH();
-            msh.MSH03_SendingApplication = ParseDesignator(Field(fields, 2), Delimiter.ComponentDelimiter);
-            msh.MSH04_SendingFacility = ParseDesignator(Field(fields, 3), Delimiter.ComponentDelimiter);
-            msh.MSH05_ReceivingApplication = ParseDesignator(Field(fields, 4), Delimiter.ComponentDelimiter);
-            msh.MSH06_ReceivingFacility = ParseDesignator(Field(fields, 5), Delimiter.ComponentDelimiter);
-            msh.MSH07_DateTime = UtilityHelper.ParseHL7DateTimeString(Field(fields, 6));
-            string[] type = Components(Field(fields, 8), Delimiter.ComponentDelimiter);
+            msh.MSH03_SendingApplication = ParseDesignator(Item(fields, 2), Delimiter.ComponentDelimiter);
+            msh.MSH04_SendingFacility = ParseDesignator(Item(fields, 3), Delimiter.ComponentDelimiter);
+            msh.MSH05_ReceivingApplication = ParseDesignator(Item(fields, 4), Delimiter.ComponentDelimiter);
+            msh.MSH06_ReceivingFacility = ParseDesignator(Item(fields, 5), Delimiter.ComponentDelimiter);
+            msh.MSH07_DateTime = UtilityHelper.ParseHL7DateTimeString(Item(fields, 6));
+            string[] type = Components(Item(fields, 8), Delimiter.ComponentDelimiter);
             msh.MSH09_Type = new Msg() { Code = Item(type, 0), TriggerEvent = Item(type, 1), MsgStructure = Item(type, 2) };
-            msh.MSH10_ControlId = Field(fields, 9);
-            msh.MSH11_ProcessingId = Field(fields, 10);
-            msh.MSH12_Version = Field(fields, 11);
-            msh.MSH15_AcceptAckType = Field(fields, 14);
-            msh.MSH16_AppAckType = Field(fields, 15);
+            msh.MSH10_ControlId = Item(fields, 9);
+            msh.MSH11_ProcessingId = Item(fields, 10);
+            msh.MSH12_Version = Item(fields, 11);
+            msh.MSH15_AcceptAckType = Item(fields, 14);
+            msh.MSH16_AppAckType = Item(fields, 15);
             msh.MSH21_List = new List<EntityIdentifier>();
-            foreach (string repetition in Components(Field(fields, 20), Delimiter.RepeatDelimiter).Where(r => r.Length > 0))
+            foreach (string repetition in Components(Item(fields, 20), Delimiter.RepeatDelimiter).Where(r => r.Length > 0))
             {
                 string[] ei = Components(repetition, Delimiter.ComponentDelimiter);
                 msh.MSH21_List.Add(new EntityIdentifier() { EntityId = Item(ei, 0), NamespaceId = Item(ei, 1), UniversalId = Item(ei, 2), UniversalIdType = Item(ei, 3) });
@@ -249,8 +249,8 @@ namespace mileRel.Controller
         private ORC ParseORC(string[] fields)
         {
             ORC orc = new ORC();
-            orc.ORC01_SequenceNo = Field(fields, 1);
-            string[] filler = Components(Field(fields, 3), Delimiter.ComponentDelimiter);
+            orc.ORC01_SequenceNo = Item(fields, 1);
+            string[] filler = Components(Item(fields, 3), Delimiter.ComponentDelimiter);
             orc.ORC03_FillerOrderNumber = new EntityIdentifier() { EntityId = Item(filler, 0), NamespaceId = Item(filler, 1) };
             return orc;
         }
@@ -258,22 +258,22 @@ namespace mileRel.Controller
         private RXA ParseRXA(string[] fields)
         {
             RXA rxa = new RXA();
-            rxa.RXA01_SubIdCounter = Field(fields, 1);
-            rxa.RXA02_AdminSubIdCounter = Field(fields, 2);
-            rxa.RXA03_AdminStartDate = ParseDate(Field(fields, 3));
-            rxa.RXA05_AdminCode = ParseCE(Field(fields, 5));
-            rxa.RXA06_AdminAmount = Field(fields, 6);
-            rxa.RXA07_AdminUnits = ParseCE(Field(fields, 7));
-            rxa.RXA09_AdminNotes = ParseCE(Field(fields, 9));
-            string[] location = Components(Field(fields, 11), Delimiter.ComponentDelimiter);
+            rxa.RXA01_SubIdCounter = Item(fields, 1);
+            rxa.RXA02_AdminSubIdCounter = Item(fields, 2);
+            rxa.RXA03_AdminStartDate = ParseDate(Item(fields, 3));
+            rxa.RXA05_AdminCode = ParseCE(Item(fields, 5));
+            rxa.RXA06_AdminAmount = Item(fields, 6);
+            rxa.RXA07_AdminUnits = ParseCE(Item(fields, 7));
+            rxa.RXA09_AdminNotes = ParseCE(Item(fields, 9));
+            string[] location = Components(Item(fields, 11), Delimiter.ComponentDelimiter);
             if (location.Length > 3)
                 rxa.RXA11_AdminLocation = new FacilityLocation() { UniversalIdType = ParseDesignator(location[3], Delimiter.SubComponentDelimiter) };
-            rxa.RXA15_Substance = Field(fields, 15);
-            rxa.RXA16_SubstanceExpirationDate = ParseDate(Field(fields, 16));
-            rxa.RXA17_SubstanceManufacturer = ParseCE(Field(fields, 17));
-            rxa.RXA18_RefusalReason = ParseCE(Field(fields, 18));
-            rxa.RXA20_CompletionStatus = Field(fields, 20);
-            rxa.RXA21_ActionCode = Field(fields, 21);
+            rxa.RXA15_Substance = Item(fields, 15);
+            rxa.RXA16_SubstanceExpirationDate = ParseDate(Item(fields, 16));
+            rxa.RXA17_SubstanceManufacturer = ParseCE(Item(fields, 17));
+            rxa.RXA18_RefusalReason = ParseCE(Item(fields, 18));
+            rxa.RXA20_CompletionStatus = Item(fields, 20);
+            rxa.RXA21_ActionCode = Item(fields, 21);
             return rxa;
         }
 
@@ -283,14 +283,14 @@ namespace mileRel.Controller
         private OBX ParseOBX(string[] fields)
         {
             OBX obx = new OBX();
-            obx.OBX01_SequenceNo = Field(fields, 1);
-            obx.OBX02_ValueType = Field(fields, 2);
-            obx.OBX03_ObservationType = ParseCE(Field(fields, 3));
-            obx.OBX04_SubId = Field(fields, 4);
-            obx.OBX05_ObservationValue = ParseCE(Field(fields, 5));
-            obx.OBX11_ObsResultStatus = Field(fields, 11);
-            obx.OBX14_ObservationDateTime = ParseDate(Field(fields, 14));
-            obx.OBX17_ObsMethod = ParseCE(Field(fields, 17));
+            obx.OBX01_SequenceNo = Item(fields, 1);
+            obx.OBX02_ValueType = Item(fields, 2);
+            obx.OBX03_ObservationType = ParseCE(Item(fields, 3));
+            obx.OBX04_SubId = Item(fields, 4);
+            obx.OBX05_ObservationValue = ParseCE(Item(fields, 5));
+            obx.OBX11_ObsResultStatus = Item(fields, 11);
+            obx.OBX14_ObservationDateTime = ParseDate(Item(fields, 14));
+            obx.OBX17_ObsMethod = ParseCE(Item(fields, 17));
             return obx;
         }
 
@@ -336,11 +336,6 @@ namespace mileRel.Controller
         {
             DateTime date = UtilityHelper.ParseHL7DateTimeString(value);
             return new DateFormat() { DateTime = date == DateTime.MinValue ? (DateTime?)null : date };
-        }
-
-        private static string Field(string[] fields, int index)
-        {
-            return Item(fields, index);
         }
 
         private static string[] Components(string value, string delimiter)
