@@ -657,6 +657,8 @@ namespace mileRel
         /// </summary>
         private void TabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            // Selection changes of the combos and boxes inside the tabs bubble up to here too.
+            if (e.OriginalSource != sender) return;
             if (AddCodeTab.IsSelected)
             {
                 mnuItemAdd.Visibility = Visibility.Visible;

@@ -247,6 +247,9 @@ namespace mileRel
         /// </summary>
         private void ObsTypeComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            // SelectedIndex="0" raises this inside InitializeComponent, before the panels below
+            // the combo exist; they start hidden, as index 0 shows them.
+            if (CDCGS1VISWrapPanel == null) return;
             // All value panels share one Grid cell. Hiding all of them first ensures at most one
             // is shown. Index 0 leaves them all hidden.
             Hl70064WrapPanel.Visibility = Visibility.Hidden;
@@ -298,6 +301,12 @@ namespace mileRel
                 // LOINC
                 if (!string.IsNullOrEmpty(ObsInfo.ObsLoincCode))
                     LoincSearch.LoincCode = ObsInfo.ObsLoincCode;
+                // dose number lonic: 30973-2, shown as LoincSearch_ValueChanged does for a typed one
+                if (ObsInfo.ObsLoincCode == "30973-2")
+                {
+                    DoseNo.Visibility = Visibility.Visible;
+                    DoseNo.Text = ObsInfo.ObsValueCode;
+                }
 
                 // Value
                 if (!string.IsNullOrEmpty(ObsInfo.ObsValueCodeType))
@@ -555,7 +564,7 @@ namespace mileRel
                 {
                     // The LOINC and SNOMED ValueChanged handlers are attached after DataLoad.
                     // Setting LoincCode or SnomedCode while loading therefore does not trigger
-                    // them. It also does not reveal DoseNo or overwrite ObsInfo.
+                    // them or overwrite ObsInfo; DataLoad shows DoseNo itself.
                     DataLoad();
                 }
 

@@ -102,7 +102,8 @@ namespace mileRel
 				{
 					Age.Text = _age;
 				}
-				else
+				// The patient comes from the background worker; until it is there, DataLoad sets Age.
+				else if (_patInfo != null)
 				{
 					DateTime today = DateTime.Today;
 					int age = today.Year - _patInfo.Birthdate.Value.Year;
@@ -464,9 +465,12 @@ namespace mileRel
                 	//remove
 					_obsList.Remove(obs);
 				    
-					//delete
-					_context.mileRelObservation.DeleteObject(obs);
-					_context.SaveChanges();
+					//delete, when stored: a new observation is not tracked by the context
+					if (obs.EntityState != EntityState.Detached)
+					{
+						_context.mileRelObservation.DeleteObject(obs);
+						_context.SaveChanges();
+					}
 				}
 
 				gridAddInfo.ItemsSource = null;
