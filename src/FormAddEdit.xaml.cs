@@ -114,7 +114,8 @@ namespace mileRel
 
         /// <summary>
         /// Edit mode replaces the row instead of updating it: the old row is deleted and a copy is
-        /// added with the same RecNo, OrderNo and type. Both go out in a single SaveChanges.
+        /// added with the same RecNo, OrderNo, type and the columns this form does not show. Both
+        /// go out in a single SaveChanges.
         /// </summary>
         private void SaveDescription(bool update)
         {
@@ -136,6 +137,12 @@ namespace mileRel
                     ins.RecNo = talriraEhr_VaccineName.RecNo;
                     ins.OrderNo = talriraEhr_VaccineName.OrderNo;
                     ins.VaccineType = talriraEhr_VaccineName.VaccineType;
+                    ins.VaccineManufacturer = talriraEhr_VaccineName.VaccineManufacturer;
+                    ins.ManufacturerCode = talriraEhr_VaccineName.ManufacturerCode;
+                    ins.VaccineLotNumber = talriraEhr_VaccineName.VaccineLotNumber;
+                    ins.ExpirationDate = talriraEhr_VaccineName.ExpirationDate;
+                    ins.PublishedDate = talriraEhr_VaccineName.PublishedDate;
+                    ins.Route = talriraEhr_VaccineName.Route;
 
                     ins.VaccineName = txtVacName.Text.Trim();
                     ins.CVXCode = CVXtext.Text;

@@ -27,8 +27,9 @@ namespace mileRel
         private string _VaccineType = "";
         private string _CvxCode = "";
         private string _ProcedureCode = "";
+        private string _NDCCode = "";
         /// <summary>
-        /// Never read by the shown code; SaveData gives every saved row a fresh RecNo.
+        /// Never read by the shown code.
         /// </summary>
         private Guid _RecNo = System.Guid.NewGuid();
         /// <summary>
@@ -82,12 +83,7 @@ namespace mileRel
                          select a;
 
                 List<mileRelList> itms = vcs.ToList();
-                // With no matching rows the ItemsSource is left as it was, so rows that are
-                // deleted last can still show in the grid.
-                if (itms.Count > 0)
-                {
-                    this.grdXrxvcList.ItemsSource = itms;
-                }
+                this.grdXrxvcList.ItemsSource = itms;
             }
             catch (Exception ex)
             {
@@ -125,6 +121,8 @@ namespace mileRel
 
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
+            if (_OrderChanged)
+                SaveData();
             DialogResult = true;
         }
 
@@ -159,6 +157,7 @@ namespace mileRel
             dlg.VaccineType = _VaccineType;
             dlg.VaccineName = _VaccineName;
             dlg.CVXCode = _CvxCode;
+            dlg.NDCCode = _NDCCode;
             dlg.ProcedureCode = _ProcedureCode;
             if (dlg.ShowDialog().Value)
             {
@@ -177,11 +176,11 @@ namespace mileRel
                 // Only Yes deletes; No and Cancel both leave the data alone.
                 if (MessageBox.Show("Would you like to delete the selected data?", "Delete Data", MessageBoxButton.YesNoCancel, MessageBoxImage.Exclamation) == MessageBoxResult.Yes)
                 {
-                    DeleteData();
-                    // SaveData runs after the delete and before the reload, so it rewrites the
-                    // type from grid items that may still include the deleted rows.
+                    // Pending moves are written first, so SaveData never rewrites the type from
+                    // grid items that still include the deleted rows.
                     if (_OrderChanged)
                         SaveData();
+                    DeleteData();
                     GetData();
                 }
             }
@@ -255,6 +254,7 @@ namespace mileRel
                     _VaccineName = (e.AddedItems[0] as mileRelList).VaccineName;
                     _CvxCode = (e.AddedItems[0] as mileRelList).CVXCode;
                     _ProcedureCode = (e.AddedItems[0] as mileRelList).ProcedureCode;
+                    _NDCCode = (e.AddedItems[0] as mileRelList).NDCCode;
                 }
             }
             catch(Exception ex)
@@ -271,7 +271,8 @@ namespace mileRel
 
         /// <summary>
         /// Rewrites the whole category: every stored row of this type is deleted, then the grid
-        /// rows are added again with new RecNo values and OrderNo 0, 1, 2, ... in grid order.
+        /// rows are added again, each with its RecNo and columns, and OrderNo 0, 1, 2, ... in grid
+        /// order.
         /// </summary>
         private void SaveData()
         {
@@ -297,10 +298,17 @@ namespace mileRel
                     foreach (mileRelList itms in grdXrxvcList.Items)
                     {
                         mileRelList temp = new mileRelList();
-                        temp.RecNo = System.Guid.NewGuid();
+                        temp.RecNo = itms.RecNo;
                         temp.VaccineType = _VaccineType;
                         temp.VaccineName = itms.VaccineName;
                         temp.CVXCode = itms.CVXCode;
+                        temp.NDCCode = itms.NDCCode;
+                        temp.VaccineManufacturer = itms.VaccineManufacturer;
+                        temp.ManufacturerCode = itms.ManufacturerCode;
+                        temp.VaccineLotNumber = itms.VaccineLotNumber;
+                        temp.ExpirationDate = itms.ExpirationDate;
+                        temp.PublishedDate = itms.PublishedDate;
+                        temp.Route = itms.Route;
                         // OrderNo is a short, so over 32767 rows the counter would wrap to
                         // negative values.
                         temp.OrderNo = ctr;
