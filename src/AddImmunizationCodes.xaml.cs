@@ -5,6 +5,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.ComponentModel;
 using System.Windows.Controls.Primitives;
+using System.Data;
+using System.Data.Common;
 
 namespace mileRel
 {
@@ -82,6 +84,9 @@ namespace mileRel
                     }
                     catch (Exception ex)
                     {
+                        // The entity of a failed save leaves the context, so no later save retries it.
+                        if (_vc != null && _vc.EntityState != EntityState.Detached)
+                            _context.Detach(_vc);
                         MessageBox.Show(ex.Message);
                     }
                 }
@@ -106,10 +111,12 @@ namespace mileRel
             }
             catch (Exception ex)
             {
-                // This catch block touches the busy indicator and shows a message box from the
-                // worker thread.
-                busyIndicator.IsBusy = false;
-                MessageBox.Show("There was an error loading the immunization data. Details: " + ex.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                // The busy indicator and the message box belong to the UI thread.
+                Dispatcher.Invoke(new Action(() =>
+                {
+                    busyIndicator.IsBusy = false;
+                    MessageBox.Show("There was an error loading the immunization data. Details: " + ex.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+                }));
             }
         }
 
@@ -580,18 +587,37 @@ namespace mileRel
                                 {
                                     // DeleteObject is called on _vc, so _vc must be the entity
                                     // loaded in VcSearch_ValueChanged; it is reset to null after a
-                                    // successful save so a second click without a new selection
-                                    // shows the "not available" message.
-                                    _context.mileRelList.DeleteObject(_vc);
-                                    _context.SaveChanges();
+                                    // save so a second click without a new selection shows the
+                                    // "not available" message.
                                     // The edit is a delete-then-insert of the same entity: the row
-                                    // is removed and committed first, then the fields are refilled
-                                    // and the object re-added with its existing RecNo. If the
-                                    // second SaveChanges fails, the original row stays deleted and
-                                    // the catch block only reports the error.
-                                    CollectAllInfo_Edit();
-                                    _context.mileRelList.AddObject(_vc);
-                                    _context.SaveChanges();
+                                    // is removed first, then the fields are refilled and the object
+                                    // re-added with its existing RecNo. Both run in one transaction,
+                                    // so if the second SaveChanges fails the original row stays, and
+                                    // the half-done edit leaves the context.
+                                    _context.Connection.Open();
+                                    try
+                                    {
+                                        using (DbTransaction transaction = _context.Connection.BeginTransaction())
+                                        {
+                                            _context.mileRelList.DeleteObject(_vc);
+                                            _context.SaveChanges();
+                                            CollectAllInfo_Edit();
+                                            _context.mileRelList.AddObject(_vc);
+                                            _context.SaveChanges();
+                                            transaction.Commit();
+                                        }
+                                    }
+                                    catch
+                                    {
+                                        if (_vc.EntityState != EntityState.Detached)
+                                            _context.Detach(_vc);
+                                        _vc = null;
+                                        throw;
+                                    }
+                                    finally
+                                    {
+                                        _context.Connection.Close();
+                                    }
                                     _vc = null;
                                     MessageBox.Show("Saved successfully.", "Information", MessageBoxButton.OK, MessageBoxImage.Information);
                                     Clear_Edit();
@@ -705,11 +731,20 @@ namespace mileRel
                     if (_vc != null)
                     {
                         // The delete is committed at once; there is nothing to undo after
-                        // SaveChanges.
+                        // SaveChanges. A delete that fails is taken back in the context, so no
+                        // later save commits it.
                         if (MessageBox.Show("Are you sure you want to delete this immunization?", "Delete", MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.Yes)
                         {
                             _context.mileRelList.DeleteObject(_vc);
-                            _context.SaveChanges();
+                            try
+                            {
+                                _context.SaveChanges();
+                            }
+                            catch
+                            {
+                                _context.ObjectStateManager.ChangeObjectState(_vc, EntityState.Unchanged);
+                                throw;
+                            }
                             _vc = null;
                             Clear_Edit();
                             MessageBox.Show("Immunization is deleted.", "Information", MessageBoxButton.OK, MessageBoxImage.Information);

@@ -115,9 +115,9 @@ namespace mileRel
         /// <summary>
         /// Edit mode replaces the row instead of updating it: the old row is deleted and a copy is
         /// added with the same RecNo, OrderNo, type and the columns this form does not show. Both
-        /// go out in a single SaveChanges.
+        /// go out in a single SaveChanges. Returns false when the save fails.
         /// </summary>
-        private void SaveDescription(bool update)
+        private bool SaveDescription(bool update)
         {
             try
             {
@@ -179,9 +179,9 @@ namespace mileRel
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
-                return;
+                return false;
             }
-
+            return true;
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace mileRel
                 if (_VaccineName == "")
                 {
                     if (!DescriptionCheck()) return false;
-                    SaveDescription(false);
+                    if (!SaveDescription(false)) return false;
                 }
                 else
                 {
@@ -218,7 +218,7 @@ namespace mileRel
                     {
                         if (!DescriptionCheck()) return false;
                     }
-                    SaveDescription(true);
+                    if (!SaveDescription(true)) return false;
                 }
                 // Keeps the saved name, so a second save in the same window edits this row instead
                 // of adding a new one.

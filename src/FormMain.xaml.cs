@@ -38,8 +38,8 @@ namespace mileRel
         /// </summary>
         public string talriraVaccineType { set { _VaccineType = value; } }
         /// <summary>
-        /// Set by Up/Down, cleared by SaveData; while true the grid order is newer than the
-        /// database.
+        /// Set by Up/Down, cleared once SaveData has written it; while true the grid order is newer
+        /// than the database.
         /// </summary>
         private Boolean _OrderChanged = false;
         private string _metaData = "res://*/ModelEhr_Vc.csdl|res://*/ModelEhr_Vc.ssdl|res://*/ModelEhr_Vc.msl";
@@ -272,7 +272,7 @@ namespace mileRel
         /// <summary>
         /// Rewrites the whole category: every stored row of this type is deleted, then the grid
         /// rows are added again, each with its RecNo and columns, and OrderNo 0, 1, 2, ... in grid
-        /// order.
+        /// order. Both go out in one SaveChanges, so a failure leaves the stored rows as they were.
         /// </summary>
         private void SaveData()
         {
@@ -287,10 +287,6 @@ namespace mileRel
                 {
                     vc.mileRelList.DeleteObject(itms);
                 }
-
-                // The delete is committed before the inserts, so if the insert step fails the
-                // category is left empty in the database.
-                vc.SaveChanges();
 
                 short ctr = 0;
                 if (grdXrxvcList.Items.Count > 0)
@@ -318,15 +314,12 @@ namespace mileRel
                     }
                 }
                 vc.SaveChanges();
+                // Cleared only once written, so a failed save is tried again by the next one.
+                _OrderChanged = false;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                // Cleared even when the save fails, so a failed reorder is not retried.
-                _OrderChanged = false;
             }
         }
     }

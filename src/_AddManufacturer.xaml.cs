@@ -86,6 +86,7 @@ namespace mileRel
                                 mfn_.MVXCode = MVXCode.Text;
                                 DbContact_.mileRelManufacturer.AddObject(mfn_);
                                 DbContact_.SaveChanges();
+                                this.Close();
                             }
 
                             else
@@ -102,6 +103,7 @@ namespace mileRel
                             mfn_.Manufacturer = Manufacturer.Text;
                             mfn_.MVXCode = MVXCode.Text;
                             DbContact_.SaveChanges();
+                            this.Close();
                         }
                     }
 
@@ -115,9 +117,8 @@ namespace mileRel
             {
                 MessageBox.Show(Ex.Message);
             }
-            // The dialog closes after every OK click, including after the duplicate warning or an
-            // error, so the user must reopen it to retry.
-            this.Close();
+            // The dialog closes only after a save; after the duplicate warning or an error it stays
+            // open, so the user can correct the input and retry.
         }
 
         private void Cancel_menu_Click(object sender, RoutedEventArgs e)
