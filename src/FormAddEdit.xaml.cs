@@ -82,28 +82,28 @@ namespace mileRel
         {
             try
             {
-                Ehr_VcEntities dbContext = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData));
-
-                // The comparison is exact on the trimmed text; whether case matters depends on the
-                // database collation.
-                var query = from vcList in dbContext.mileRelList
-                            where vcList.VaccineType == _VaccineType && vcList.VaccineName == this.txtVacName.Text.Trim()
-                            select vcList;
-                mileRelList talriraEhr_VaccineName = query.FirstOrDefault();
-                string data = string.Empty;
-                if (talriraEhr_VaccineName != null)
+                using (Ehr_VcEntities dbContext = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData)))
                 {
-                    data = talriraEhr_VaccineName.VaccineName;
-                }
-                if (data != string.Empty)
-                {
-                    MessageBox.Show("The vaccine name already exist!", "Vaccine Name exists", MessageBoxButton.OK,
-                        MessageBoxImage.Exclamation);
-                    return false;
-                }
+                    // The comparison is exact on the trimmed text; whether case matters depends on the
+                    // database collation.
+                    var query = from vcList in dbContext.mileRelList
+                                where vcList.VaccineType == _VaccineType && vcList.VaccineName == this.txtVacName.Text.Trim()
+                                select vcList;
+                    mileRelList talriraEhr_VaccineName = query.FirstOrDefault();
+                    string data = string.Empty;
+                    if (talriraEhr_VaccineName != null)
+                    {
+                        data = talriraEhr_VaccineName.VaccineName;
+                    }
+                    if (data != string.Empty)
+                    {
+                        MessageBox.Show("The vaccine name already exist!", "Vaccine Name exists", MessageBoxButton.OK,
+                            MessageBoxImage.Exclamation);
+                        return false;
+                    }
 
-                return true;
-
+                    return true;
+                }
             }
             catch (Exception ex)
             {
@@ -121,59 +121,60 @@ namespace mileRel
         {
             try
             {
-                Ehr_VcEntities dbContext = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData));
-
-                if (update)
+                using (Ehr_VcEntities dbContext = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData)))
                 {
-                    var query = from vcList in dbContext.mileRelList
+                    if (update)
+                    {
+                        var query = from vcList in dbContext.mileRelList
 
-                                where vcList.VaccineType == _VaccineType && vcList.VaccineName == _VaccineName
-                                select vcList;
-                    // Looks up the row by the name the form opened with, not the edited text. If
-                    // that row no longer exists, the next line throws and the exception is shown.
-                    mileRelList talriraEhr_VaccineName = query.FirstOrDefault();
+                                    where vcList.VaccineType == _VaccineType && vcList.VaccineName == _VaccineName
+                                    select vcList;
+                        // Looks up the row by the name the form opened with, not the edited text. If
+                        // that row no longer exists, the next line throws and the exception is shown.
+                        mileRelList talriraEhr_VaccineName = query.FirstOrDefault();
 
-                    mileRelList ins = new mileRelList();
-                    ins.RecNo = talriraEhr_VaccineName.RecNo;
-                    ins.OrderNo = talriraEhr_VaccineName.OrderNo;
-                    ins.VaccineType = talriraEhr_VaccineName.VaccineType;
-                    ins.VaccineManufacturer = talriraEhr_VaccineName.VaccineManufacturer;
-                    ins.ManufacturerCode = talriraEhr_VaccineName.ManufacturerCode;
-                    ins.VaccineLotNumber = talriraEhr_VaccineName.VaccineLotNumber;
-                    ins.ExpirationDate = talriraEhr_VaccineName.ExpirationDate;
-                    ins.PublishedDate = talriraEhr_VaccineName.PublishedDate;
-                    ins.Route = talriraEhr_VaccineName.Route;
+                        mileRelList ins = new mileRelList();
+                        ins.RecNo = talriraEhr_VaccineName.RecNo;
+                        ins.OrderNo = talriraEhr_VaccineName.OrderNo;
+                        ins.VaccineType = talriraEhr_VaccineName.VaccineType;
+                        ins.VaccineManufacturer = talriraEhr_VaccineName.VaccineManufacturer;
+                        ins.ManufacturerCode = talriraEhr_VaccineName.ManufacturerCode;
+                        ins.VaccineLotNumber = talriraEhr_VaccineName.VaccineLotNumber;
+                        ins.ExpirationDate = talriraEhr_VaccineName.ExpirationDate;
+                        ins.PublishedDate = talriraEhr_VaccineName.PublishedDate;
+                        ins.Route = talriraEhr_VaccineName.Route;
 
-                    ins.VaccineName = txtVacName.Text.Trim();
-                    ins.CVXCode = CVXtext.Text;
-                    ins.NDCCode = NDCText.Text;
-                    ins.ProcedureCode = Cptsearch.CptName;
+                        ins.VaccineName = txtVacName.Text.Trim();
+                        ins.CVXCode = CVXtext.Text;
+                        ins.NDCCode = NDCText.Text;
+                        ins.ProcedureCode = Cptsearch.CptName;
 
-                    dbContext.DeleteObject(talriraEhr_VaccineName);
-                    dbContext.mileRelList.AddObject(ins);
-                    dbContext.SaveChanges();
-                }
-                else
-                {
-                    mileRelList ins = new mileRelList();
-                    ins.RecNo = Guid.NewGuid();
+                        dbContext.DeleteObject(talriraEhr_VaccineName);
+                        dbContext.mileRelList.AddObject(ins);
+                        dbContext.SaveChanges();
+                    }
+                    else
+                    {
+                        mileRelList ins = new mileRelList();
+                        ins.RecNo = Guid.NewGuid();
 
-                    ins.VaccineName = txtVacName.Text.Trim();
-                    ins.VaccineType = _VaccineType.Trim();
-                    ins.CVXCode = CVXtext.Text;
-                    ins.NDCCode = NDCText.Text;
-                    ins.ProcedureCode = Cptsearch.CptName;
-                    // Max over an empty set gives null here, so the first vaccine of a type gets
-                    // OrderNo 1. Otherwise it is the highest plus one: 4 becomes 5.
-                    var test = (from p in dbContext.mileRelList
-                                where p.VaccineType == _VaccineType
-                                select (short?)p.OrderNo).Max();
-                    // The short cast wraps once the maximum reaches 32767.
-                    if (test != null) ins.OrderNo = (short)(test + 1);
-                    else ins.OrderNo = 1;
+                        ins.VaccineName = txtVacName.Text.Trim();
+                        ins.VaccineType = _VaccineType.Trim();
+                        ins.CVXCode = CVXtext.Text;
+                        ins.NDCCode = NDCText.Text;
+                        ins.ProcedureCode = Cptsearch.CptName;
+                        // Max over an empty set gives null here, so the first vaccine of a type gets
+                        // OrderNo 1. Otherwise it is the highest plus one: 4 becomes 5.
+                        var test = (from p in dbContext.mileRelList
+                                    where p.VaccineType == _VaccineType
+                                    select (short?)p.OrderNo).Max();
+                        // The short cast wraps once the maximum reaches 32767.
+                        if (test != null) ins.OrderNo = (short)(test + 1);
+                        else ins.OrderNo = 1;
 
-                    dbContext.mileRelList.AddObject(ins);
-                    dbContext.SaveChanges();
+                        dbContext.mileRelList.AddObject(ins);
+                        dbContext.SaveChanges();
+                    }
                 }
             }
             catch (Exception e)

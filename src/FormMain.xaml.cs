@@ -77,13 +77,14 @@ namespace mileRel
         {
             try
             {
-                Ehr_VcEntities vc = new Ehr_VcEntities(ConnStr.EFConnectionString(_metaData));
+                using (Ehr_VcEntities vc = new Ehr_VcEntities(ConnStr.EFConnectionString(_metaData)))
+                {
+                    var vcs = from a in vc.mileRelList.Where(vcList => vcList.VaccineType == _VaccineType).OrderBy(vcList => vcList.OrderNo)
+                             select a;
 
-                var vcs = from a in vc.mileRelList.Where(vcList => vcList.VaccineType == _VaccineType).OrderBy(vcList => vcList.OrderNo)
-                         select a;
-
-                List<mileRelList> itms = vcs.ToList();
-                this.grdXrxvcList.ItemsSource = itms;
+                    List<mileRelList> itms = vcs.ToList();
+                    this.grdXrxvcList.ItemsSource = itms;
+                }
             }
             catch (Exception ex)
             {
@@ -99,18 +100,19 @@ namespace mileRel
         {
             try
             {
-                Ehr_VcEntities vc = new Ehr_VcEntities(ConnStr.EFConnectionString(_metaData));
-
-                List<mileRelList> items = grdXrxvcList.SelectedItems.Cast<mileRelList>().ToList();
-                foreach (var itm in items)
+                using (Ehr_VcEntities vc = new Ehr_VcEntities(ConnStr.EFConnectionString(_metaData)))
                 {
-                    var vac = from a in vc.mileRelList.Where(vcList => vcList.RecNo == itm.RecNo)
-                              select a;
-                    foreach (var itms in vac)
+                    List<mileRelList> items = grdXrxvcList.SelectedItems.Cast<mileRelList>().ToList();
+                    foreach (var itm in items)
                     {
-                        vc.DeleteObject(itms);
+                        var vac = from a in vc.mileRelList.Where(vcList => vcList.RecNo == itm.RecNo)
+                                  select a;
+                        foreach (var itms in vac)
+                        {
+                            vc.DeleteObject(itms);
+                        }
+                        vc.SaveChanges();
                     }
-                    vc.SaveChanges();
                 }
             }
             catch (Exception ex)
@@ -278,44 +280,44 @@ namespace mileRel
         {
             try
             {
-                Ehr_VcEntities vc = new Ehr_VcEntities(ConnStr.EFConnectionString(_metaData));
-
-
-                var vcTypes = from a in vc.mileRelList.Where(vcList => vcList.VaccineType == _VaccineType)
-                              select a;
-                foreach (var itms in vcTypes)
+                using (Ehr_VcEntities vc = new Ehr_VcEntities(ConnStr.EFConnectionString(_metaData)))
                 {
-                    vc.mileRelList.DeleteObject(itms);
-                }
-
-                short ctr = 0;
-                if (grdXrxvcList.Items.Count > 0)
-                {
-                    foreach (mileRelList itms in grdXrxvcList.Items)
+                    var vcTypes = from a in vc.mileRelList.Where(vcList => vcList.VaccineType == _VaccineType)
+                                  select a;
+                    foreach (var itms in vcTypes)
                     {
-                        mileRelList temp = new mileRelList();
-                        temp.RecNo = itms.RecNo;
-                        temp.VaccineType = _VaccineType;
-                        temp.VaccineName = itms.VaccineName;
-                        temp.CVXCode = itms.CVXCode;
-                        temp.NDCCode = itms.NDCCode;
-                        temp.VaccineManufacturer = itms.VaccineManufacturer;
-                        temp.ManufacturerCode = itms.ManufacturerCode;
-                        temp.VaccineLotNumber = itms.VaccineLotNumber;
-                        temp.ExpirationDate = itms.ExpirationDate;
-                        temp.PublishedDate = itms.PublishedDate;
-                        temp.Route = itms.Route;
-                        // OrderNo is a short, so over 32767 rows the counter would wrap to
-                        // negative values.
-                        temp.OrderNo = ctr;
-                        temp.ProcedureCode = itms.ProcedureCode;
-                        ctr++;
-                        vc.mileRelList.AddObject(temp);
+                        vc.mileRelList.DeleteObject(itms);
                     }
+
+                    short ctr = 0;
+                    if (grdXrxvcList.Items.Count > 0)
+                    {
+                        foreach (mileRelList itms in grdXrxvcList.Items)
+                        {
+                            mileRelList temp = new mileRelList();
+                            temp.RecNo = itms.RecNo;
+                            temp.VaccineType = _VaccineType;
+                            temp.VaccineName = itms.VaccineName;
+                            temp.CVXCode = itms.CVXCode;
+                            temp.NDCCode = itms.NDCCode;
+                            temp.VaccineManufacturer = itms.VaccineManufacturer;
+                            temp.ManufacturerCode = itms.ManufacturerCode;
+                            temp.VaccineLotNumber = itms.VaccineLotNumber;
+                            temp.ExpirationDate = itms.ExpirationDate;
+                            temp.PublishedDate = itms.PublishedDate;
+                            temp.Route = itms.Route;
+                            // OrderNo is a short, so over 32767 rows the counter would wrap to
+                            // negative values.
+                            temp.OrderNo = ctr;
+                            temp.ProcedureCode = itms.ProcedureCode;
+                            ctr++;
+                            vc.mileRelList.AddObject(temp);
+                        }
+                    }
+                    vc.SaveChanges();
+                    // Cleared only once written, so a failed save is tried again by the next one.
+                    _OrderChanged = false;
                 }
-                vc.SaveChanges();
-                // Cleared only once written, so a failed save is tried again by the next one.
-                _OrderChanged = false;
             }
             catch (Exception ex)
             {
