@@ -57,7 +57,7 @@ namespace mileRel.Tests
             string[] qpd = Fields(segments[1]);
             Assert.Equal("QPD", qpd[0]);
             Assert.Equal("Z44^Request Evaluated History and Forecast^HL70471", qpd[1]);
-            Assert.Equal(patient.PatId + "^^^NIST-MPI-1&&^MR", qpd[3]);
+            Assert.Equal(patient.PatId + "^^^NIST-MPI-1^MR", qpd[3]);
             Assert.Equal("Doe^Jane^Quinn^^^^L", qpd[4]);
             Assert.Equal("Smith^^^^^^M", qpd[5]);
             Assert.Equal("20150102", qpd[6]);

@@ -98,11 +98,11 @@ namespace mileRel.Tests
             Assert.Equal("VXU^V04^VXU_V04", msh[8]);
             Assert.Equal("20240301120000.123", msh[9]);
             Assert.Equal("Z22^CDCPHINVS", msh[20]);
-            Assert.Equal("SF-1^^^^^NIST-AA-IZ-1&&^XX^^^100-1", msh[21]);
+            Assert.Equal("SF-1^^^^^NIST-AA-IZ-1^XX^^^100-1", msh[21]);
             Assert.Equal("CAIR^^^^^NIST-AA-IZ-1&2.16.840.1.113883.3.72.5.40.9&ISO^XX^^^CAIRLO", msh[22]);
 
             string[] pid = segments[1];
-            Assert.Equal(patId + "^^^NIST-MPI-1&&^MR", pid[3]);
+            Assert.Equal(patId + "^^^NIST-MPI-1^MR", pid[3]);
             Assert.Equal("Doe^Jane^Q^^^^L", pid[5]);
             Assert.Equal("20150102", pid[7]);
             Assert.Equal("F", pid[8]);

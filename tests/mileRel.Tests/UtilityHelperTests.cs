@@ -97,6 +97,10 @@ namespace mileRel.Tests
 
             var address = new Address { Address1 = "1 Main St", City = "Town", State = "CA", Zip = "90001", Type = "P", County = "037" };
             Assert.Equal("1 Main St^^Town^CA^90001^^P^^037", UtilityHelper.AddressFormat(address));
+
+            // The degree is the 21st component.
+            var provider = new ProviderInfo { Id = "D1", LastName = "Smith", FirstName = "John", Degree = "MD" };
+            Assert.Equal("D1^Smith^John" + new string('^', 18) + "MD", UtilityHelper.ProviderInfoFormat(provider));
         }
     }
 }

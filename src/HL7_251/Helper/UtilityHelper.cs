@@ -140,8 +140,7 @@ namespace mileRel.HL7_251.Helper
         }
         /// <summary>
         /// Uses the sub-component delimiter so the result can be nested inside a component of a
-        /// larger field. Trailing trimming still strips the component delimiter, so any trailing
-        /// sub-component delimiters stay in place.
+        /// larger field; trailing empty sub-components are trimmed.
         /// </summary>
         public static sValue SubDesignatorFormat(Designator designator)
         {
@@ -154,7 +153,7 @@ namespace mileRel.HL7_251.Helper
                 strVal += Delimiter.SubComponentDelimiter;
                 strVal += StringFormat(designator.UniversalIdType, 6);
             }
-            return RemoveUnusedSucceedingDelimiter(strVal, Delimiter.ComponentDelimiter);
+            return RemoveUnusedSucceedingDelimiter(strVal, Delimiter.SubComponentDelimiter);
         }
         /// <summary>
         /// A null wrapper or null DateTime gives an empty string. The date is written without time,
@@ -380,6 +379,7 @@ namespace mileRel.HL7_251.Helper
                 strVal += Delimiter.ComponentDelimiter;
                 strVal += Delimiter.ComponentDelimiter;
                 strVal += StringFormat(provider.IdTypeCode, 3);
+                strVal += Delimiter.ComponentDelimiter;
                 strVal += Delimiter.ComponentDelimiter;
                 strVal += Delimiter.ComponentDelimiter;
                 strVal += Delimiter.ComponentDelimiter;
