@@ -132,10 +132,6 @@ namespace mileRel
             }
             return code;
         }
-        /// <summary>
-        /// "Oral" and "Other/Miscellaneous" both map to C38288, so GetRouteDesc turns either back
-        /// into "Oral" and the round trip loses "Other/Miscellaneous".
-        /// </summary>
         public string GetRouteCode(string desc)
         {
             string code = string.Empty;
@@ -157,7 +153,7 @@ namespace mileRel
                     code = "C38288";
                     break;
                 case "Other/Miscellaneous":
-                    code = "C38288";
+                    code = "C38290";
                     break;
                 case "Percutaneous":
                     code = "C38676";
@@ -308,7 +304,7 @@ namespace mileRel
             return desc;
         }
         /// <summary>
-        /// Each code maps to one label, so C38288 always reads back as "Oral".
+        /// Each code maps to one label.
         /// </summary>
         public string GetRouteDesc(string code)
         {
@@ -329,6 +325,9 @@ namespace mileRel
                     break;
                 case "C38288":
                     desc = "Oral";
+                    break;
+                case "C38290":
+                    desc = "Other/Miscellaneous";
                     break;
                 case "C38676":
                     desc = "Percutaneous";

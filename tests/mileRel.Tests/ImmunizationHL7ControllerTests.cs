@@ -78,7 +78,8 @@ namespace mileRel.Tests
             hepB.FundSource = "VXC51";
             hepB.VisDate = new DateTime(2023, 8, 6);
             Ehr_Vc dtap = Vaccination(patId, "20", 2);
-            dtap.Route = "C28161";
+            // As VcAddEditForm maps the picked route.
+            dtap.Route = new VaccineHelper().GetRouteCode("Other/Miscellaneous");
             mileRelObservation doseNumber = new mileRelObservation { RecNo = Guid.NewGuid(), VcRecNo = dtap.RecNo, ObsLoincCode = "30973-2", ObsValueCode = "1" };
             Ehr_Vc removed = Vaccination(patId, "03", 3);
             removed.RemovedDate = DateTime.Now;
@@ -132,6 +133,7 @@ namespace mileRel.Tests
             Assert.Equal(dtap.RecNo + "^Practice Expert EHR", segments[11][3]);
             Assert.Equal("20^DTaP^CVX", segments[12][5]);
             Assert.Equal("999", segments[12][6]);
+            Assert.Equal("RXR|C38290^Other/Miscellaneous^NCIT", string.Join("|", segments[13]));
             Assert.Equal("OBX|1|NM|30973-2^Dose number in series^LN|1|1||||||F", string.Join("|", segments[14]));
         }
 
