@@ -106,6 +106,9 @@ namespace mileRel
             {
                 // Cleared before anything else so the overlay drops even if parsing below throws.
                 this.busyIndicator.IsBusy = false;
+                // The client served this one call; Abort releases it and, unlike Close, never throws
+                // on a faulted channel.
+                ((ICommunicationObject)sender).Abort();
                 if (e.Error == null)
                 {
                     // An empty or null result is ignored silently: no message and the response box
@@ -190,19 +193,26 @@ namespace mileRel
 
         private void mnuViewHistory_Click(object sender, RoutedEventArgs e)
         {
-            if (_context != null)
+            try
             {
-                // Reads the single row kept per patient; parses the stored reply again without
-                // calling the registry.
-                var Model = _context.mileRelHistoryForecastTransactions.Where(m => m.PatId == _patId).FirstOrDefault();
-                if (Model != null)
+                if (_context != null)
                 {
-                    ParseResponseMessageAndView(Model.Response);
+                    // Reads the single row kept per patient; parses the stored reply again without
+                    // calling the registry.
+                    var Model = _context.mileRelHistoryForecastTransactions.Where(m => m.PatId == _patId).FirstOrDefault();
+                    if (Model != null)
+                    {
+                        ParseResponseMessageAndView(Model.Response);
+                    }
+                    else
+                    {
+                        MessageBox.Show("No previously retrived history/forecast record found.", "Information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                    }
                 }
-                else
-                {
-                    MessageBox.Show("No previously retrived history/forecast record found.", "Information", MessageBoxButton.OK, MessageBoxImage.Asterisk);
-                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString(), "Error", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
 
@@ -244,9 +254,9 @@ namespace mileRel
                         }
                         else if (strTransactionStatus == "AR" || strTransactionStatus == "AE")
                         {
-                            // Splitting on both newline forms and dropping blanks lets index 2
+                            // Splitting on every line-ending form and dropping blanks lets index 2
                             // mean the third segment whatever line ending the reply uses.
-                            string[] lstfoulLine = msg.Split(new[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] lstfoulLine = msg.Split(new[] { "\n", "\r\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
 
                             // Needs at least three segments or this throws; the message shown is
                             // the last '|' field of that line.

@@ -42,12 +42,12 @@ namespace mileRel
         }
 
         /// <summary>
-        /// Fires from the View button in each history row; it reads the grid's SelectedItem, not
-        /// the row that holds the button.
+        /// Fires from the View button in each history row; it reads the row that holds the button,
+        /// its data context, since the click does not select that row.
         /// </summary>
         private void btnViewObservations_Click(object sender, RoutedEventArgs e)
         {
-            Model.EvaluatedImmunizationHistory evaluatedImmunizationHistory = this.dgEvaluatedImmunizationHistory.SelectedItem as Model.EvaluatedImmunizationHistory;
+            Model.EvaluatedImmunizationHistory evaluatedImmunizationHistory = ((FrameworkElement)sender).DataContext as Model.EvaluatedImmunizationHistory;
             // Cleared first so a click with no matching selection leaves an empty grid and not the
             // previous row's observations.
             this.dgObservations.ItemsSource = null;

@@ -41,17 +41,19 @@ namespace mileRel
         {
             try
             {
-                Ehr_VcEntities objEntity = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData));
-                var sentList = from vcList in objEntity.mileRelRegistryTransactions
-                               orderby vcList.SentDateTime
-                               select vcList;
-                             
-                List<mileRelRegistryTransactions> ListOfSentMessage = sentList.ToList<mileRelRegistryTransactions>();
-                // With no rows the grid source is left unset, so the grid stays empty rather than
-                // bound to an empty list.
-                if (ListOfSentMessage.Count > 0)
+                using (Ehr_VcEntities objEntity = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData)))
                 {
-                    dgSent.ItemsSource = ListOfSentMessage;
+                    var sentList = from vcList in objEntity.mileRelRegistryTransactions
+                                   orderby vcList.SentDateTime
+                                   select vcList;
+                             
+                    List<mileRelRegistryTransactions> ListOfSentMessage = sentList.ToList<mileRelRegistryTransactions>();
+                    // With no rows the grid source is left unset, so the grid stays empty rather than
+                    // bound to an empty list.
+                    if (ListOfSentMessage.Count > 0)
+                    {
+                        dgSent.ItemsSource = ListOfSentMessage;
+                    }
                 }
             }
             catch (Exception ex)
@@ -87,18 +89,18 @@ namespace mileRel
 
         private void btnViewMessage_Click(object sender, RoutedEventArgs e)
         {
-            // The clicked row's button does not select the row by itself, so SelectedItem can be
-            // null or a different row, and the next line then reads it.
-            mileRelRegistryTransactions vr = dgSent.SelectedItem as mileRelRegistryTransactions;
+            // The clicked row's button does not select the row by itself, so the row is the
+            // button's own data context, not SelectedItem.
+            mileRelRegistryTransactions vr = ((FrameworkElement)sender).DataContext as mileRelRegistryTransactions;
             DisplayForm d = new DisplayForm(vr.HL7Message);
             d.ShowDialog();
         }
 
         private void btnViewAcknowledgement_Click(object sender, RoutedEventArgs e)
         {
-            // Same selection rule as the message button: the acknowledgement shown comes from
-            // SelectedItem, not the clicked row.
-            mileRelRegistryTransactions vr = dgSent.SelectedItem as mileRelRegistryTransactions;
+            // Same rule as the message button: the acknowledgement shown comes from the clicked
+            // row.
+            mileRelRegistryTransactions vr = ((FrameworkElement)sender).DataContext as mileRelRegistryTransactions;
             DisplayForm d = new DisplayForm(vr.MessageACK);
             d.ShowDialog();
         }
