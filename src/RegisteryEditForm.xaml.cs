@@ -80,6 +80,9 @@ namespace mileRel
             busyIndicator.IsBusy = false;
             try
             {
+                // The client served this one call; Abort releases it and, unlike Close, never throws
+                // on a faulted channel.
+                ((System.ServiceModel.ICommunicationObject)sender).Abort();
                 if(e.Error == null)
                 {
                     if(e.Result != null && e.Result.Count > 0)
@@ -93,11 +96,15 @@ namespace mileRel
                         PublicityName.ItemsSource = _codeSetPublicityList
                               .Select(c => c.CodeText)
                               .ToList();
-                        // Parameters are loaded only after the code sets arrive non-empty. A
-                        // failed or empty service call leaves the fields blank.
-                        paramLoad();
                     }
                 }
+                else
+                {
+                    System.Windows.MessageBox.Show("There was an error loading data. Details: " + e.Error.Message, "Error", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                }
+                // Parameters are loaded whatever the code sets brought, so a later paramSave never
+                // blanks the stored ones.
+                paramLoad();
             }
             catch(Exception exc)
             {
@@ -230,11 +237,9 @@ namespace mileRel
 
                 folderBrowserDialog.SelectedPath = task_folderpath;
 
-                folderBrowserDialog.ShowDialog();
-
-                // A cancelled dialog returns the empty SelectedPath, which clears the folder
-                // field.
-                SourceFolder.Text = folderBrowserDialog.SelectedPath.ToString();
+                // A cancelled dialog leaves the folder field as it was.
+                if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    SourceFolder.Text = folderBrowserDialog.SelectedPath.ToString();
             }
             catch (System.Exception aErr)
             {
@@ -275,6 +280,7 @@ namespace mileRel
             try
             {
                 busyIndicator.IsBusy = false;
+                ((System.ServiceModel.ICommunicationObject)sender).Abort();
                 if (e.Error == null)
                 {
                     // An empty result with no error quietly leaves the busy indicator off and
@@ -340,9 +346,8 @@ namespace mileRel
             try
             {
                 NHapi.Base.Parser.PipeParser parser = new NHapi.Base.Parser.PipeParser();                
-                // Parses _hl7Message, the text the service last returned, not the contents of
-                // tbHL7Res. When called from the menu before any transmit, _hl7Message is null and
-                // the parse fails, so nothing is saved.
+                // Parses _hl7Message: the text the service returned, or from the menu the contents
+                // of tbHL7Res. An empty or malformed reply fails the parse, so nothing is saved.
                 NHapi.Base.Model.IMessage structure = parser.Parse(_hl7Message);
                 if (structure is NHapi.Model.V251.Message.ACK)
                 {
@@ -385,7 +390,10 @@ namespace mileRel
             catch (NHapi.Base.HL7Exception hl7Exc)
             {
                 // Rethrowing drops the original stack and skips SaveChanges below, so nothing from
-                // this call is persisted.
+                // this call is persisted; the transaction row and the links are taken out of the
+                // shared context first, so no later SaveChanges writes them either.
+                _context.Detach(registryTransaction);
+                _context.Refresh(RefreshMode.StoreWins, list);
                 throw new NHapi.Base.HL7Exception(hl7Exc.Message);
             }
             // Only one SaveChanges, so the transaction row, the links and the submitted flags are
@@ -419,8 +427,16 @@ namespace mileRel
 
         private void mnuExport_Click(object sender, RoutedEventArgs e)
         {
-            if (tbHL7.Text == "")
-                DisplayHL7Message();
+            try
+            {
+                if (tbHL7.Text == "")
+                    DisplayHL7Message();
+            }
+            catch (Exception exc)
+            {
+                System.Windows.MessageBox.Show("Error creating HL7 Message. Details: " + exc.Message, "Error", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                return;
+            }
             // The message is queued even if validation stopped generation and tbHL7 is still
             // empty.
             string confirm = "This will export this Immunization to HIE?";
@@ -464,9 +480,9 @@ namespace mileRel
                 catch (Exception ex)
                 {
                     System.Windows.MessageBox.Show(ex.Message);
-                    // con is null if the connection constructor threw, and then this call throws
-                    // outside any handler.
-                    con.Close();
+                    // con is null if the connection constructor threw.
+                    if (con != null)
+                        con.Close();
                 }
             }
 
@@ -642,6 +658,7 @@ namespace mileRel
         {                
             try
             {
+                _hl7Message = tbHL7Res.Text;
                 parseAndSaveResponse(false);
             }
             catch (Exception exc)
