@@ -4,8 +4,8 @@ using System.Windows.Data;
 namespace mileRel
 {
     /// <summary>
-    /// Turns a null binding into the current time and any other value into null, so it only fills
-    /// in missing values.
+    /// Turns a null binding into the current time and passes any other value through, so it only
+    /// fills in missing values.
     /// </summary>
     public class IsNullConverter : IValueConverter
     {
@@ -13,7 +13,7 @@ namespace mileRel
                         System.Globalization.CultureInfo culture)
         {
             if (value == null) return DateTime.Now;
-            return null;
+            return value;
         }
 
         public object ConvertBack(object value, Type targetType,
