@@ -12,6 +12,7 @@ using mileRel.Controller;
 using System.Data.Objects;
 using xrxDcDctSrch;
 using System.Data;
+using System.Data.Common;
 using talriraDcVacSrch;
 using System.ComponentModel;
 
@@ -175,50 +176,74 @@ namespace mileRel
 					{
 						//we need to set this as removed
 						//then create a new entry
-						if (_cntrlr.DeleteVcObservationList(_vcInfo.RecNo) && _cntrlr.SetEhr_VcAsRemoved(_vcInfo))
-						{                              
-							DateTime? enteredDateTime = null;
-							if (_vcInfo.EnteredDate.HasValue)
-							{
-								// Copies the ticks so the new record keeps the same entry time.
-								// Its Kind becomes Unspecified.
-								enteredDateTime = new DateTime(_vcInfo.EnteredDate.Value.Ticks);
-							}
-							_vcInfo = null;
-							CollectAllInfo(enteredDateTime);
-                                
-							if (_cntrlr.AddEhr_Vc(_vcInfo))
-							{
-								if (_obsList != null && _obsList.Count > 0)
+						// The revision is one transaction, committed only once every step went through:
+						// a failed step leaves the old record and its observations as they were.
+						bool committed = false;
+						_context.Connection.Open();
+						DbTransaction transaction = _context.Connection.BeginTransaction();
+						try
+						{
+							if (_cntrlr.DeleteVcObservationList(_vcInfo.RecNo) && _cntrlr.SetEhr_VcAsRemoved(_vcInfo))
+							{                              
+								DateTime? enteredDateTime = null;
+								if (_vcInfo.EnteredDate.HasValue)
 								{
-									foreach (mileRelObservation item in _obsList)
+									// Copies the ticks so the new record keeps the same entry time.
+									// Its Kind becomes Unspecified.
+									enteredDateTime = new DateTime(_vcInfo.EnteredDate.Value.Ticks);
+								}
+								_vcInfo = null;
+								CollectAllInfo(enteredDateTime);
+                                
+								if (_cntrlr.AddEhr_Vc(_vcInfo))
+								{
+									if (_obsList != null && _obsList.Count > 0)
 									{
-										item.VcRecNo = _vcInfo.RecNo;
-									}
+										foreach (mileRelObservation item in _obsList)
+										{
+											item.VcRecNo = _vcInfo.RecNo;
+										}
 
-									if (_cntrlr.AddVcObservationList(_obsList))
-									{
-										MessageBox.Show("Data saved successfully.", "Information", MessageBoxButton.OK, MessageBoxImage.Information);
-										this.Close();
+										if (_cntrlr.AddVcObservationList(_obsList))
+										{
+											transaction.Commit();
+											committed = true;
+											MessageBox.Show("Data saved successfully.", "Information", MessageBoxButton.OK, MessageBoxImage.Information);
+											this.Close();
+										}
+										else
+										{
+											MessageBox.Show("Error saving observation information.", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+										}																				
 									}
 									else
 									{
+										transaction.Commit();
+										committed = true;
 										MessageBox.Show("Data saved successfully.", "Information", MessageBoxButton.OK, MessageBoxImage.Information);
-										MessageBox.Show("Error saving observation information.", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
-									}																				
+										this.Close();
+									}
 								}
 								else
-								{
-									MessageBox.Show("Data saved successfully.", "Information", MessageBoxButton.OK, MessageBoxImage.Information);
-									this.Close();
-								}
+									MessageBox.Show("Error saving this information.", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
 							}
 							else
+							{
 								MessageBox.Show("Error saving this information.", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+							}
 						}
-						else
+						finally
 						{
-							MessageBox.Show("Error saving this information.", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+							transaction.Dispose();
+							_context.Connection.Close();
+							if (!committed)
+							{
+								// Rolled back: the context forgets what it tracked and the stored record
+								// is read again, so no later save writes the half-done revision.
+								foreach (ObjectStateEntry entry in _context.ObjectStateManager.GetObjectStateEntries(EntityState.Added | EntityState.Deleted | EntityState.Modified | EntityState.Unchanged).Where(entry => !entry.IsRelationship).ToList())
+									_context.Detach(entry.Entity);
+								_vcInfo = _cntrlr.GetVcInfo(_recNo);
+							}
 						}
 					}
 				}
@@ -643,6 +668,9 @@ namespace mileRel
 			busyIndicator.IsBusy = false;
 			try
 			{
+				// The client served this one call; Abort releases it and, unlike Close, never throws
+				// on a faulted channel.
+				((System.ServiceModel.ICommunicationObject)sender).Abort();
 				if (e.Error == null)
 				{
 					if (e.Result != null && e.Result.Count > 0)
@@ -752,15 +780,17 @@ namespace mileRel
 		{
 			try
 			{
-				Ehr_VcEntities context = new Ehr_VcEntities(ConnStr.EFConnectionString(_metaData));
-				DateTime? birthdate = context.talriraPats.Where(pat => pat.PatId == patid).Select(pat => pat.Birthdate).FirstOrDefault();
-				if (birthdate.HasValue)
+				using (Ehr_VcEntities context = new Ehr_VcEntities(ConnStr.EFConnectionString(_metaData)))
 				{
-					TimeSpan ageInDays = vaccDate.Subtract(Convert.ToDateTime(birthdate));
-					double ageinyears = ageInDays.Days / 365;
-					return Math.Round(ageinyears, 4).ToString();
+					DateTime? birthdate = context.talriraPats.Where(pat => pat.PatId == patid).Select(pat => pat.Birthdate).FirstOrDefault();
+					if (birthdate.HasValue)
+					{
+						TimeSpan ageInDays = vaccDate.Subtract(Convert.ToDateTime(birthdate));
+						double ageinyears = ageInDays.Days / 365;
+						return Math.Round(ageinyears, 4).ToString();
+					}
+					return "";
 				}
-				return "";
 			}
 			catch (Exception ex)
 			{
@@ -1065,23 +1095,26 @@ namespace mileRel
 							isChanged = true;
 						}
 
-                    if (_vcInfo.FundSource != "")
+                    // The combos are read as CollectAllInfo reads them, without writing to the record.
+                    string fundSource = _vcInfo.FundSource;
+                    if (fundSourceComboBox.SelectedIndex == 1) fundSource = "PHC70";
+                    else if (fundSourceComboBox.SelectedIndex == 2) fundSource = "VXC51";
+                    else if (fundSourceComboBox.SelectedIndex == 3) fundSource = "VXC52";
+                    if (fundSource != _vcInfo.FundSource)
                     {
-                        if (fundSourceComboBox.SelectedIndex == 1) _vcInfo.FundSource = "PHC70";
-                        else if (fundSourceComboBox.SelectedIndex == 2) _vcInfo.FundSource = "VXC51";
-                        else if (fundSourceComboBox.SelectedIndex == 3) _vcInfo.FundSource = "VXC52";
                         isChanged = true;
                     }
 
-                    if (_vcInfo.VaccineEligibility != "")
+                    string vaccineEligibility = _vcInfo.VaccineEligibility;
+                    if (VaccineEligibilityComboBox.SelectedIndex == 1) vaccineEligibility = "V01";
+                    else if (VaccineEligibilityComboBox.SelectedIndex == 2) vaccineEligibility = "V02";
+                    else if (VaccineEligibilityComboBox.SelectedIndex == 3) vaccineEligibility = "V03";
+                    else if (VaccineEligibilityComboBox.SelectedIndex == 4) vaccineEligibility = "V04";
+                    else if (VaccineEligibilityComboBox.SelectedIndex == 5) vaccineEligibility = "V05";
+                    else if (VaccineEligibilityComboBox.SelectedIndex == 6) vaccineEligibility = "V07";
+                    else if (VaccineEligibilityComboBox.SelectedIndex == 7) vaccineEligibility = "CAA001";
+                    if (vaccineEligibility != _vcInfo.VaccineEligibility)
                     {
-                        if (VaccineEligibilityComboBox.SelectedIndex == 1) _vcInfo.VaccineEligibility = "V01";
-                        else if (VaccineEligibilityComboBox.SelectedIndex == 2) _vcInfo.VaccineEligibility = "V02";
-                        else if (VaccineEligibilityComboBox.SelectedIndex == 3) _vcInfo.VaccineEligibility = "V03";
-                        else if (VaccineEligibilityComboBox.SelectedIndex == 4) _vcInfo.VaccineEligibility = "V04";
-                        else if (VaccineEligibilityComboBox.SelectedIndex == 5) _vcInfo.VaccineEligibility = "V05";
-                        else if (VaccineEligibilityComboBox.SelectedIndex == 6) _vcInfo.VaccineEligibility = "V07";
-                        else if (VaccineEligibilityComboBox.SelectedIndex == 7) _vcInfo.VaccineEligibility = "CAA001";
                         isChanged = true;
                     }
 
