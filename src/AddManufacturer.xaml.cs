@@ -45,9 +45,9 @@ namespace mileRel
                 {
                     // A short-lived context per load, disposed here, so entities read now are not
                     // tracked when saving.
-                    using (Ehr_VcEntities DbContact_ = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData)))
+                    using (Ehr_VcEntities dbContext = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData)))
                     {
-                        var mnuf = DbContact_.mileRelManufacturer.Where(manu => manu.RecNo == _recNo).FirstOrDefault();
+                        var mnuf = dbContext.mileRelManufacturer.Where(manu => manu.RecNo == _recNo).FirstOrDefault();
                         // If no row has this key, the query yields null and this line throws; the
                         // catch below shows the message and the fields stay blank.
                         Manufacturer.Text = mnuf.Manufacturer;
@@ -71,21 +71,20 @@ namespace mileRel
                 {
                     // A separate context from the one used in LoadData, so the record to edit is
                     // read again before it is changed.
-                    using (Ehr_VcEntities DbContact_ = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData)))
+                    using (Ehr_VcEntities dbContext = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData)))
                     {
                         if (_Isnew)
                         {
 
                             // The duplicate check compares the exact text in the database query,
                             // so matching of case and spacing depends on the database collation.
-                            if (!DbContact_.mileRelManufacturer.Any(C => C.Manufacturer == this.Manufacturer.Text))
+                            if (!dbContext.mileRelManufacturer.Any(C => C.Manufacturer == this.Manufacturer.Text))
                             {
                                 // create manufacturer
-                                Guid vm = System.Guid.NewGuid(); ;
-                                var mfn_ = mileRelManufacturer.CreatemileRelManufacturer(vm, Manufacturer.Text);
+                                var mfn_ = mileRelManufacturer.CreatemileRelManufacturer(Guid.NewGuid(), Manufacturer.Text);
                                 mfn_.MVXCode = MVXCode.Text;
-                                DbContact_.mileRelManufacturer.AddObject(mfn_);
-                                DbContact_.SaveChanges();
+                                dbContext.mileRelManufacturer.AddObject(mfn_);
+                                dbContext.SaveChanges();
                                 this.Close();
                             }
 
@@ -99,10 +98,10 @@ namespace mileRel
                         {
                             // In edit mode there is no duplicate-name check, so an edit can rename
                             // a record to a name another record already has.
-                            mileRelManufacturer mfn_ = DbContact_.mileRelManufacturer.Where(manu => manu.RecNo == _recNo).FirstOrDefault();
+                            mileRelManufacturer mfn_ = dbContext.mileRelManufacturer.Where(manu => manu.RecNo == _recNo).FirstOrDefault();
                             mfn_.Manufacturer = Manufacturer.Text;
                             mfn_.MVXCode = MVXCode.Text;
-                            DbContact_.SaveChanges();
+                            dbContext.SaveChanges();
                             this.Close();
                         }
                     }
