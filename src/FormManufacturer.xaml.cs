@@ -63,8 +63,8 @@ namespace mileRel
         private void Add_menu_Click(object sender, RoutedEventArgs e)
         {
             // Passing true with an empty key opens the dialog in add mode.
-            AddManufacturer  pcp = new AddManufacturer(true, Guid.Empty);
-            pcp.ShowDialog();
+            AddManufacturer dlg = new AddManufacturer(true, Guid.Empty);
+            dlg.ShowDialog();
             // The grid is reloaded after the dialog closes, so it shows what the dialog saved.
             LoadData();
         }
@@ -80,8 +80,8 @@ namespace mileRel
 
                     // Passing false with the row's RecNo opens the dialog in edit mode for that
                     // row.
-                    AddManufacturer pcp = new AddManufacturer(false, selectedman.RecNo);
-                    pcp.ShowDialog();
+                    AddManufacturer dlg = new AddManufacturer(false, selectedman.RecNo);
+                    dlg.ShowDialog();
                     LoadData();
                 }
                 else
@@ -106,11 +106,11 @@ namespace mileRel
                         // Nothing is deleted unless the user answers Yes.
                         if (MessageBox.Show("Are you sure you want to delete?", "Delete Form", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
                         {
-                            mileRelManufacturer ischema = ManufactGrid.SelectedItem as mileRelManufacturer;
+                            mileRelManufacturer gridItem = ManufactGrid.SelectedItem as mileRelManufacturer;
                             // The grid row belongs to an earlier, disposed context, so the same
                             // RecNo is fetched again in this context before it can be deleted.
                             mileRelManufacturer  selectedmanu = (from man in ctx.mileRelManufacturer
-                                                                   where man.RecNo == ischema.RecNo
+                                                                   where man.RecNo == gridItem.RecNo
                                                                    select man).FirstOrDefault();
                             ctx.mileRelManufacturer.DeleteObject(selectedmanu);
                             ctx.SaveChanges();
@@ -135,9 +135,9 @@ namespace mileRel
         }
 
         /// <summary>
-        /// Despite its name, this only closes the window; the dialogs do their own saving.
+        /// Only closes the window; the dialogs do their own saving.
         /// </summary>
-        private void Savemenu_Click(object sender, RoutedEventArgs e)
+        private void Close_menu_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }
