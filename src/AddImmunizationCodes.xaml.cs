@@ -225,7 +225,7 @@ namespace mileRel
             else if (VaccineTypeComboBox.SelectedIndex == 2)
                 _vc.VaccineType = "ADULT";
             _vc.VaccineName = TextBoxCodeDesc.Text.Trim();
-            _vc.CVXCode = _vc.CVXCode = TextBoxCode.Text.Trim();
+            _vc.CVXCode = TextBoxCode.Text.Trim();
             _vc.NDCCode = NDCCode.Text.Trim();
 
             // "Search" is taken as the control's placeholder text and is not stored as a procedure
@@ -459,7 +459,6 @@ namespace mileRel
         {
             if (!string.IsNullOrEmpty(VcSearch.VaccineName))
             {
-                _vc = null;
                 _vc = _context.mileRelList.Where(c => c.VaccineName.Trim() == VcSearch.VaccineName.Trim()).FirstOrDefault();
 
                 TextBoxCode_Edit.Text = string.Empty;
