@@ -165,11 +165,11 @@ namespace mileRel
                         ins.ProcedureCode = Cptsearch.CptName;
                         // Max over an empty set gives null here, so the first vaccine of a type gets
                         // OrderNo 1. Otherwise it is the highest plus one: 4 becomes 5.
-                        var test = (from p in dbContext.mileRelList
-                                    where p.VaccineType == _VaccineType
-                                    select (short?)p.OrderNo).Max();
+                        var maxOrderNo = (from p in dbContext.mileRelList
+                                          where p.VaccineType == _VaccineType
+                                          select (short?)p.OrderNo).Max();
                         // The short cast wraps once the maximum reaches 32767.
-                        if (test != null) ins.OrderNo = (short)(test + 1);
+                        if (maxOrderNo != null) ins.OrderNo = (short)(maxOrderNo + 1);
                         else ins.OrderNo = 1;
 
                         dbContext.mileRelList.AddObject(ins);
@@ -236,7 +236,7 @@ namespace mileRel
         {
             try
             {
-                int data = Convert.ToInt32(this.CVXtext.Text.ToString());
+                Convert.ToInt32(this.CVXtext.Text);
             }
             catch (Exception)
             {
