@@ -65,7 +65,7 @@ namespace mileRel
                 // The name must match the dataset name inside the embedded report, or the report
                 // cannot bind its rows.
                 Microsoft.Reporting.WinForms.ReportDataSource reportDataSource = new Microsoft.Reporting.WinForms.ReportDataSource("DataSet1",
-                    (DataTable)_DS.Tables[0]);
+                    _DS.Tables[0]);
                 this.rptViewer.LocalReport.DataSources.Add(reportDataSource);
 
 
