@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using sValue = System.String;
-using sBird = System.Collections.ObjectModel.ReadOnlyCollection<System.Text.RegularExpressions.Capture>;
-
-using sDelimiter = mileRel.HL7_251.Helper.Delimiter;
 
 namespace mileRel.HL7_251.Helper
 {
@@ -19,7 +15,7 @@ namespace mileRel.HL7_251.Helper
         /// Null or empty input yields an empty string, never null, so callers can concatenate
         /// freely. For example, "ABCDEF" with maxLength 3 gives "ABC".
         /// </summary>
-        public static sValue StringFormat(sValue val, int maxLength)
+        public static string StringFormat(string val, int maxLength)
         {
             if (String.IsNullOrEmpty(val))
                 return "";
@@ -37,14 +33,14 @@ namespace mileRel.HL7_251.Helper
         /// "Doe,Jane,Q" gives "Doe" and "Jane,Q". Null, empty or comma-free input leaves the
         /// missing parts as empty strings.
         /// </summary>
-        public static sValue[] UserFormat(sValue val)
+        public static string[] UserFormat(string val)
         {
-            sValue[] arrVal = new sValue[2];
+            string[] arrVal = new string[2];
             if (!String.IsNullOrEmpty(val))
             {
                 if (val.Contains(","))
                 {
-                    arrVal = val.Split(new sValue[] { "," }, 2, StringSplitOptions.None);
+                    arrVal = val.Split(new string[] { "," }, 2, StringSplitOptions.None);
                 }
                 else
                 {
@@ -83,7 +79,7 @@ namespace mileRel.HL7_251.Helper
         /// empty string. With time, the offset colon is stripped, so 2011-03-05 14:07:09 at -08:00
         /// gives "20110305140709-0800".
         /// </summary>
-        public static sValue DateFormat(System.DateTime date, Boolean includeTime)
+        public static string DateFormat(System.DateTime date, Boolean includeTime)
         {
             String strDate;
             DateTime dtTemp = new DateTime();
@@ -125,9 +121,9 @@ namespace mileRel.HL7_251.Helper
         /// Produces namespace, universal id and id type joined by the component delimiter; a null
         /// designator gives an empty string.
         /// </summary>
-        public static sValue DesignatorFormat(Designator designator)
+        public static string DesignatorFormat(Designator designator)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (designator != null)
             {
                 strVal = StringFormat(designator.NamespaceId, 20);
@@ -142,9 +138,9 @@ namespace mileRel.HL7_251.Helper
         /// Uses the sub-component delimiter so the result can be nested inside a component of a
         /// larger field; trailing empty sub-components are trimmed.
         /// </summary>
-        public static sValue SubDesignatorFormat(Designator designator)
+        public static string SubDesignatorFormat(Designator designator)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (designator != null)
             {
                 strVal = StringFormat(designator.NamespaceId, 20);
@@ -159,18 +155,18 @@ namespace mileRel.HL7_251.Helper
         /// A null wrapper or null DateTime gives an empty string. The date is written without time,
         /// as yyyyMMdd.
         /// </summary>
-        public static sValue BirthDateFormat(DateFormat birthDate)
+        public static string BirthDateFormat(DateFormat birthDate)
         {
-            sValue strVal = string.Empty;
+            string strVal = string.Empty;
             if (birthDate != null && birthDate.DateTime != null)
             {
                 strVal = DateFormat(birthDate.DateTime.Value, false);
             }
             return RemoveUnusedSucceedingDelimiter(strVal, Delimiter.ComponentDelimiter);
         }
-        public static sValue MsgFormat(Msg msg)
+        public static string MsgFormat(Msg msg)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (msg != null)
             {
                 strVal = StringFormat(msg.Code, 3);
@@ -187,9 +183,9 @@ namespace mileRel.HL7_251.Helper
         /// added, so one repetition never ends in empty components. The final trim removes the last
         /// repeat delimiter.
         /// </summary>
-        public static sValue EntityIdentifierFormat(List<EntityIdentifier> entityList)
+        public static string EntityIdentifierFormat(List<EntityIdentifier> entityList)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (entityList != null)
             {
                 foreach (EntityIdentifier e in entityList)
@@ -212,9 +208,9 @@ namespace mileRel.HL7_251.Helper
         /// The assigning authority is nested with sub-component delimiters, because it occupies a
         /// single component of this field.
         /// </summary>
-        public static sValue PersonInfoFormat(List<PersonInfo> infoList)
+        public static string PersonInfoFormat(List<PersonInfo> infoList)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (infoList != null)
             {
                 foreach (PersonInfo info in infoList)
@@ -240,9 +236,9 @@ namespace mileRel.HL7_251.Helper
         /// repeat delimiter, so a repetition keeps all its separators. Unused1 is cut to length 0
         /// and therefore always writes an empty component.
         /// </summary>
-        public static sValue PersonNameFormat(List<PersonName> nameList)
+        public static string PersonNameFormat(List<PersonName> nameList)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (nameList != null)
             {
                 foreach (PersonName name in nameList)
@@ -270,9 +266,9 @@ namespace mileRel.HL7_251.Helper
         /// The two extra delimiters before OriginalText leave two empty component positions, so
         /// OriginalText lands in the ninth component.
         /// </summary>
-        public static sValue CE_Format(CE ce)
+        public static string CE_Format(CE ce)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (ce != null)
             {
                 strVal = StringFormat(ce.Id, 50);
@@ -298,9 +294,9 @@ namespace mileRel.HL7_251.Helper
         /// The doubled delimiter before County leaves one empty component, so County is written as
         /// the tenth component.
         /// </summary>
-        public static sValue AddressFormat(Address address)
+        public static string AddressFormat(Address address)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (address != null)
             {
                 strVal = StringFormat(address.Address1, 184);
@@ -327,9 +323,9 @@ namespace mileRel.HL7_251.Helper
         /// Unused1 fills the first component and the doubled delimiter after Email leaves the fifth
         /// empty. Area code and local number therefore take the sixth and seventh positions.
         /// </summary>
-        public static sValue PhoneInfoFormat(List<PhoneInfo> phoneList)
+        public static string PhoneInfoFormat(List<PhoneInfo> phoneList)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (phoneList != null)
             {
                 foreach (PhoneInfo phone in phoneList)
@@ -355,9 +351,9 @@ namespace mileRel.HL7_251.Helper
         /// The runs of empty delimiters keep components at fixed positions: assigning authority is
         /// the ninth, name type the tenth, id type the thirteenth and degree the twenty-first.
         /// </summary>
-        public static sValue ProviderInfoFormat(ProviderInfo provider)
+        public static string ProviderInfoFormat(ProviderInfo provider)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (provider != null)
             {
                 strVal = StringFormat(provider.Id, 20);
@@ -396,9 +392,9 @@ namespace mileRel.HL7_251.Helper
         /// The trailing delimiter after the designator is removed again by the final trim, so it
         /// never reaches the output.
         /// </summary>
-        public static sValue FacilityLocationFormat(FacilityLocation fclLocation)
+        public static string FacilityLocationFormat(FacilityLocation fclLocation)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (fclLocation != null)
             {
                 strVal = StringFormat(fclLocation.Unused1, 3);
@@ -416,9 +412,9 @@ namespace mileRel.HL7_251.Helper
         /// The doubled empty components place OrganizationId as the tenth component, after
         /// IdTypeCode in the seventh.
         /// </summary>
-        public static sValue OrgNameInfoFormat(OrganizationNameInfo orgInfo)
+        public static string OrgNameInfoFormat(OrganizationNameInfo orgInfo)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (orgInfo != null)
             {
                 strVal = StringFormat(orgInfo.Name, 20);
@@ -445,9 +441,9 @@ namespace mileRel.HL7_251.Helper
         /// The trailing delimiter is trimmed away, so output ends at the last non-empty of id, text
         /// or coding system.
         /// </summary>
-        public static sValue EnteringOrganizationInfoFormat(EnteringOrganizationInfo eOrg)
+        public static string EnteringOrganizationInfoFormat(EnteringOrganizationInfo eOrg)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (eOrg != null)
             {
                 strVal = StringFormat(eOrg.Id, 10);
@@ -465,9 +461,9 @@ namespace mileRel.HL7_251.Helper
         /// EntityIdentifierFormat. Empty namespaces are not trimmed, so a repetition may end in a
         /// component delimiter.
         /// </summary>
-        public static sValue EntityIdentifierInfoformat(List<EntityIdentifier> entityIdentifierList)
+        public static string EntityIdentifierInfoformat(List<EntityIdentifier> entityIdentifierList)
         {
-            sValue strVal = String.Empty;
+            string strVal = String.Empty;
             if (entityIdentifierList != null)
             {
                 foreach (EntityIdentifier entityIdentifier in entityIdentifierList)

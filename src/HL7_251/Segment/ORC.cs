@@ -1,8 +1,5 @@
 using System;
-using sValue = System.String;
-using sEntity = mileRel.HL7_251.Helper.EntityIdentifier;
-using sProvider = mileRel.HL7_251.Helper.ProviderInfo;
-using sEnteringOrg = mileRel.HL7_251.Helper.EnteringOrganizationInfo;
+using mileRel.HL7_251.Helper;
 
 namespace mileRel.HL7_251.Segment
 {
@@ -16,23 +13,23 @@ namespace mileRel.HL7_251.Segment
         /// Segment identifier written as the first field of the segment; it is readonly so every
         /// instance carries the same type id.
         /// </summary>
-        public readonly sValue ORC00_TypeId = "ORC";
-        sValue sequenceNo;
-        public sValue ORC01_SequenceNo { get { return sequenceNo; } set { sequenceNo = value; } }
+        public readonly string ORC00_TypeId = "ORC";
+        string sequenceNo;
+        public string ORC01_SequenceNo { get { return sequenceNo; } set { sequenceNo = value; } }
 
-        sEntity placerOrderNumber;
-        public sEntity ORC02_PlacerOrderNumber { get { return placerOrderNumber; } set { placerOrderNumber = value; } }
+        EntityIdentifier placerOrderNumber;
+        public EntityIdentifier ORC02_PlacerOrderNumber { get { return placerOrderNumber; } set { placerOrderNumber = value; } }
 
-        sEntity fillerOrderNumber;
-        public sEntity ORC03_FillerOrderNumber { get { return fillerOrderNumber; } set { fillerOrderNumber = value; } }
+        EntityIdentifier fillerOrderNumber;
+        public EntityIdentifier ORC03_FillerOrderNumber { get { return fillerOrderNumber; } set { fillerOrderNumber = value; } }
 
-        sProvider enteredBy;
-        public sProvider ORC10_EnteredBy { get { return enteredBy; } set { enteredBy = value; } }
+        ProviderInfo enteredBy;
+        public ProviderInfo ORC10_EnteredBy { get { return enteredBy; } set { enteredBy = value; } }
 
-        sProvider orderingProvider;
-        public sProvider ORC12_OrderingProvider { get { return orderingProvider; } set { orderingProvider = value; } }
+        ProviderInfo orderingProvider;
+        public ProviderInfo ORC12_OrderingProvider { get { return orderingProvider; } set { orderingProvider = value; } }
 
-        sEnteringOrg enteringOrganization;
-        public sEnteringOrg ORC17_EnteringOrganization { get { return enteringOrganization; } set { enteringOrganization = value; } }
+        EnteringOrganizationInfo enteringOrganization;
+        public EnteringOrganizationInfo ORC17_EnteringOrganization { get { return enteringOrganization; } set { enteringOrganization = value; } }
     }
 }
