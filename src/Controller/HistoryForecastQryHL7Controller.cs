@@ -65,7 +65,7 @@ namespace mileRel.Controller
             if (hfQryhl7 != null)
             {
                 //MSH
-                message += ParseMSH(hfQryhl7.MSH,message);
+                message = ParseMSH(hfQryhl7.MSH,message);
 
                 //QPD
                 message=ParseQPD(hfQryhl7.QPD, message);
@@ -82,7 +82,7 @@ namespace mileRel.Controller
         private MSH GetMSH() {
             MSH msh = new MSH();
 
-            var forecast = (from c in _context.talriraFcls where c.FclId == _fclId select c).FirstOrDefault();
+            var facility = (from c in _context.talriraFcls where c.FclId == _fclId select c).FirstOrDefault();
             
             msh.MSH03_SendingApplication = new Designator();
             msh.MSH03_SendingApplication.NamespaceId = "Practice Expert EHR";
@@ -222,7 +222,7 @@ namespace mileRel.Controller
             }
        
             //--QPD09
-            string tempString = string.Empty;
+            string phoneDigits = string.Empty;
 
             qpd.QPD09_PatientHomePhone = new List<PhoneInfo>();
 
@@ -232,15 +232,15 @@ namespace mileRel.Controller
                 // Only the digits are kept. Fewer than 10 digits means no phone entry, leaving the
                 // list empty. With "5551234567" the area code is "555" and the local number is
                 // "1234567". Any digits past the tenth stay in the local number.
-                tempString =UtilityHelper.ExtractNumber(patient.Phone);
+                phoneDigits =UtilityHelper.ExtractNumber(patient.Phone);
 
-                if(tempString.Length>=10)
+                if(phoneDigits.Length>=10)
                 {
                     PhoneInfo pi = new PhoneInfo() {
                         UseCode = "PRN",
                         EquipmentType = "PH",
-                        AreaCode = tempString.Substring(0, 3),
-                        LocalNumber = tempString.Substring(3)
+                        AreaCode = phoneDigits.Substring(0, 3),
+                        LocalNumber = phoneDigits.Substring(3)
                     };
 
                     qpd.QPD09_PatientHomePhone.Add(pi);
@@ -323,7 +323,7 @@ namespace mileRel.Controller
             message += UtilityHelper.PersonNameFormat(qpd.QPD04_PatientName) + Delimiter.FieldDelimiter;
             // The list wrapper lets the shared name formatter be reused for this single name.
             if(qpd.QPD05_PatientMotherMaidenName!=null)
-                message += UtilityHelper.PersonNameFormat(new List<mileRel.HL7_251.Helper.PersonName>() { qpd.QPD05_PatientMotherMaidenName }) + Delimiter.FieldDelimiter;
+                message += UtilityHelper.PersonNameFormat(new List<PersonName>() { qpd.QPD05_PatientMotherMaidenName }) + Delimiter.FieldDelimiter;
             else
                 message += Delimiter.FieldDelimiter;
 
