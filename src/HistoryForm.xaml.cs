@@ -115,8 +115,7 @@ namespace mileRel
                     // stays empty.
                     if (!string.IsNullOrEmpty(e.Result))
                     {
-                        string strMessage = string.Empty;
-                        strMessage = e.Result;
+                        string strMessage = e.Result;
 
                         tbHistoryForecast.Text = strMessage;
 
@@ -147,33 +146,33 @@ namespace mileRel
                     {
                         // One row per patient: an existing row is overwritten, so only the latest
                         // query and reply are kept.
-                        var Model = _context.mileRelHistoryForecastTransactions.Where(m => m.PatId == _patId).FirstOrDefault();
-                        if (Model != null)
+                        var transaction = _context.mileRelHistoryForecastTransactions.Where(m => m.PatId == _patId).FirstOrDefault();
+                        if (transaction != null)
                         {
                             // Update
-                            Model.Query = tbHL7.Text;
-                            Model.Response = strResponse_Content;
-                            Model.DctId = _dctId;
-                            Model.FclId = _fclId;
-                            Model.UserId = _userId;
+                            transaction.Query = tbHL7.Text;
+                            transaction.Response = strResponse_Content;
+                            transaction.DctId = _dctId;
+                            transaction.FclId = _fclId;
+                            transaction.UserId = _userId;
                             // Local time, not UTC.
-                            Model.TransactionDateTime = DateTime.Now;
+                            transaction.TransactionDateTime = DateTime.Now;
                         }
                         else
                         {
                             // Insert
-                            Model = new mileRelHistoryForecastTransactions();
+                            transaction = new mileRelHistoryForecastTransactions();
                             // A new Guid is the key, because a row is looked up by PatId, not
                             // RecNo.
-                            Model.RecNo = Guid.NewGuid();
-                            Model.PatId = _patId;
-                            Model.Query = tbHL7.Text;
-                            Model.Response = strResponse_Content;
-                            Model.DctId = _dctId;
-                            Model.FclId = _fclId;
-                            Model.UserId = _userId;
-                            Model.TransactionDateTime = DateTime.Now;
-                            _context.AddTomileRelHistoryForecastTransactions(Model);
+                            transaction.RecNo = Guid.NewGuid();
+                            transaction.PatId = _patId;
+                            transaction.Query = tbHL7.Text;
+                            transaction.Response = strResponse_Content;
+                            transaction.DctId = _dctId;
+                            transaction.FclId = _fclId;
+                            transaction.UserId = _userId;
+                            transaction.TransactionDateTime = DateTime.Now;
+                            _context.AddTomileRelHistoryForecastTransactions(transaction);
                         }
                         _context.SaveChanges();
                     }
@@ -199,10 +198,10 @@ namespace mileRel
                 {
                     // Reads the single row kept per patient; parses the stored reply again without
                     // calling the registry.
-                    var Model = _context.mileRelHistoryForecastTransactions.Where(m => m.PatId == _patId).FirstOrDefault();
-                    if (Model != null)
+                    var transaction = _context.mileRelHistoryForecastTransactions.Where(m => m.PatId == _patId).FirstOrDefault();
+                    if (transaction != null)
                     {
-                        ParseResponseMessageAndView(Model.Response);
+                        ParseResponseMessageAndView(transaction.Response);
                     }
                     else
                     {
@@ -236,9 +235,8 @@ namespace mileRel
                     // way.
                     if (historyForecastResponse.MSH.MSH21_List.Any(m => m.EntityId == "Z34"))
                     {
-                        string strTransactionStatus = string.Empty;
                         // Assumes QAK is present whenever Z34 is listed; a null QAK throws here.
-                        strTransactionStatus = historyForecastResponse.QAK.QAK02_QueryResponseStatus;
+                        string strTransactionStatus = historyForecastResponse.QAK.QAK02_QueryResponseStatus;
                         // A status outside NF, TM, PD, AR and AE shows nothing.
                         if (strTransactionStatus == "NF")
                         {
@@ -256,14 +254,14 @@ namespace mileRel
                         {
                             // Splitting on every line-ending form and dropping blanks lets index 2
                             // mean the third segment whatever line ending the reply uses.
-                            string[] lstfoulLine = msg.Split(new[] { "\n", "\r\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] segments = msg.Split(new[] { "\n", "\r\n", "\r" }, StringSplitOptions.RemoveEmptyEntries);
 
                             // Needs at least three segments or this throws; the message shown is
                             // the last '|' field of that line.
-                            string foulLine = lstfoulLine[2];
-                            string[] foulSplitLine = foulLine.Split(new[] { '|' });
-                            string foulMsg = foulSplitLine[foulSplitLine.Length - 1];
-                            MessageBox.Show(foulMsg, "Query Response", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                            string errorSegment = segments[2];
+                            string[] errorFields = errorSegment.Split(new[] { '|' });
+                            string errorText = errorFields[errorFields.Length - 1];
+                            MessageBox.Show(errorText, "Query Response", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                         }
                     }
                     else
