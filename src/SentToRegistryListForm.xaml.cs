@@ -47,7 +47,7 @@ namespace mileRel
                                    orderby vcList.SentDateTime
                                    select vcList;
                              
-                    List<mileRelRegistryTransactions> ListOfSentMessage = sentList.ToList<mileRelRegistryTransactions>();
+                    List<mileRelRegistryTransactions> ListOfSentMessage = sentList.ToList();
                     // With no rows the grid source is left unset, so the grid stays empty rather than
                     // bound to an empty list.
                     if (ListOfSentMessage.Count > 0)
@@ -76,15 +76,7 @@ namespace mileRel
         }
         private void CloseBtn_Click(object sender, RoutedEventArgs e)
         {
-            try
-            {
-                this.Close();
-            }
-            catch
-            {
-
-                throw;
-            }
+            this.Close();
         }
 
         private void btnViewMessage_Click(object sender, RoutedEventArgs e)
