@@ -233,13 +233,11 @@ namespace mileRel
             {
                 System.Windows.Forms.FolderBrowserDialog folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
 
-                string task_folderpath = @"";
-
-                folderBrowserDialog.SelectedPath = task_folderpath;
+                folderBrowserDialog.SelectedPath = @"";
 
                 // A cancelled dialog leaves the folder field as it was.
                 if (folderBrowserDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-                    SourceFolder.Text = folderBrowserDialog.SelectedPath.ToString();
+                    SourceFolder.Text = folderBrowserDialog.SelectedPath;
             }
             catch (System.Exception aErr)
             {
@@ -313,7 +311,7 @@ namespace mileRel
         /// vaccine row of the patient to it, whether the ACK reports success or not. The submitted
         /// flags are set only when a transmitted message comes back as an ACK with no "ERR" text.
         /// </summary>
-        private void parseAndSaveResponse(bool isTransmittted)
+        private void parseAndSaveResponse(bool isTransmitted)
         {
             mileRelRegistryTransactions registryTransaction = new mileRelRegistryTransactions();
             registryTransaction.PatId = _patId;
@@ -322,11 +320,10 @@ namespace mileRel
             registryTransaction.HL7Message = tbHL7.Text;
             registryTransaction.MessageACK = tbHL7Res.Text;
             _context.AddTomileRelRegistryTransactions(registryTransaction);
-            var mileRelDataSet = _context.mileRel;
             // A row counts as pending when RemovedDate is null, IsSubmittedToRegistry and
             // IsHistory are null or false, and VaccineIsSelected is true. An empty result means
             // the transaction row is still saved and no vaccine row is changed.
-            var list = mileRelDataSet.Where(c => c.PatId == this._patId && c.RemovedDate == default(DateTime?) &&
+            var list = _context.mileRel.Where(c => c.PatId == this._patId && c.RemovedDate == default(DateTime?) &&
                     ((c.IsSubmittedToRegistry.HasValue == false) ||
                     (c.IsSubmittedToRegistry == false)) &&
                     ((c.IsHistory.HasValue == false) || (c.IsHistory == false)) && c.VaccineIsSelected == true)
@@ -351,7 +348,6 @@ namespace mileRel
                 NHapi.Base.Model.IMessage structure = parser.Parse(_hl7Message);
                 if (structure is NHapi.Model.V251.Message.ACK)
                 {
-                    NHapi.Model.V251.Message.ACK sbm = structure as NHapi.Model.V251.Message.ACK;                    
                     // Any occurrence of "ERR" in the text, even inside a data field, takes this
                     // branch. When it does, the records stay unsubmitted, but the transaction row
                     // and its links are still saved.
@@ -369,9 +365,9 @@ namespace mileRel
                     }
                     else
                     {
-                        // From the Parse/Save menu, isTransmittted is false, so a successful ACK
+                        // From the Parse/Save menu, isTransmitted is false, so a successful ACK
                         // links the rows to the transaction without marking them as submitted.
-                        if (isTransmittted)
+                        if (isTransmitted)
                         {
                             foreach (var x in list)
                             {
@@ -524,8 +520,8 @@ namespace mileRel
             // the fields they fill.
             CollectImmunizationAdditionalInfo();
             CollectRegistryInformation();
-            mileRel.Controller.ImmunizationHL7Controller _ILController = new mileRel.Controller.ImmunizationHL7Controller(_patId, string.Empty, this._fclId, this._userId, this._dateOfVisit, _immunizationAddInfo, _registryInfo, _codeSetAllList);
-            tbHL7.Text = _ILController.GenerateImmunzationHL7();
+            mileRel.Controller.ImmunizationHL7Controller hl7Controller = new mileRel.Controller.ImmunizationHL7Controller(_patId, string.Empty, this._fclId, this._userId, this._dateOfVisit, _immunizationAddInfo, _registryInfo, _codeSetAllList);
+            tbHL7.Text = hl7Controller.GenerateImmunzationHL7();
         }
         private void mnuCAIRWebSite_Click(object sender, RoutedEventArgs e)
         {
@@ -586,8 +582,6 @@ namespace mileRel
         private RegistryAdditionalInfo _registryInfo = null;
         private void CollectRegistryInformation()
         {
-            _registryInfo = null;
-            
                 _registryInfo = new RegistryAdditionalInfo();
                 // When none of the three registry fields is set, the protection indicator still
                 // defaults to "N", so _registryInfo is never empty.
