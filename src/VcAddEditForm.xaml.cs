@@ -27,7 +27,7 @@ namespace mileRel
 		private string _fclId = "";
 		private string _userId = "";
 		private Guid _recNo = Guid.Empty;
-		private string _vaccinceName = "";
+		private string _vaccineName = "";
 		private bool _dataNew = false;
 		private string _age = "";
 		private string _vaccineType = "";
@@ -449,22 +449,22 @@ namespace mileRel
 		{
 			try
 			{
-				FormAddEditObservation form_ = sender as FormAddEditObservation;
-				if (form_.DialogResult.HasValue)
+				FormAddEditObservation form = sender as FormAddEditObservation;
+				if (form.DialogResult.HasValue)
 				{
-					if (form_.DialogResult.Value)
+					if (form.DialogResult.Value)
 					{
-						if (form_.ObsInfo != null)
+						if (form.ObsInfo != null)
 						{
 							//remove
-							mileRelObservation prev = _obsList.Where(c => c.RecNo == form_.ObsInfo.RecNo).FirstOrDefault();
+							mileRelObservation prev = _obsList.Where(c => c.RecNo == form.ObsInfo.RecNo).FirstOrDefault();
 							if (prev != null)
 								_obsList.Remove(prev);
 
 							//re-add
-							if (form_.ObsInfo.RecNo == Guid.Empty)
-								form_.ObsInfo.RecNo = Guid.NewGuid();
-							_obsList.Add(form_.ObsInfo);							
+							if (form.ObsInfo.RecNo == Guid.Empty)
+								form.ObsInfo.RecNo = Guid.NewGuid();
+							_obsList.Add(form.ObsInfo);							
 						}
 					}
 				}
@@ -518,68 +518,68 @@ namespace mileRel
             // sides trimmed.
             if (!string.IsNullOrEmpty(VcSearch.VaccineName))
 			{
-				var vacxine = _context.mileRelList.Where(c => c.VaccineName.Trim() == VcSearch.VaccineName.Trim()).FirstOrDefault();
+				var vaccine = _context.mileRelList.Where(c => c.VaccineName.Trim() == VcSearch.VaccineName.Trim()).FirstOrDefault();
 
 				CVXCode.Text = string.Empty;
-				if (vacxine != null)
+				if (vaccine != null)
 				{
-					if (!string.IsNullOrEmpty(vacxine.CVXCode))
+					if (!string.IsNullOrEmpty(vaccine.CVXCode))
 					{
-						CVXCode.Text = vacxine.CVXCode;
+						CVXCode.Text = vaccine.CVXCode;
 					}
 					else
 					{
 						CVXCode.Text = string.Empty;
 					}
 
-					if (!string.IsNullOrEmpty(vacxine.VaccineManufacturer))
+					if (!string.IsNullOrEmpty(vaccine.VaccineManufacturer))
 					{
-						ManufacturerName.Text = vacxine.VaccineManufacturer;
+						ManufacturerName.Text = vaccine.VaccineManufacturer;
 					}
 					else
 					{
 						ManufacturerName.Text = string.Empty;
 					}
 
-					if (vacxine.ExpirationDate != null)
+					if (vaccine.ExpirationDate != null)
 					{
-						ExpireDate.SelectedDate = vacxine.ExpirationDate;
+						ExpireDate.SelectedDate = vaccine.ExpirationDate;
 					}
 					else
 					{
 						ExpireDate.SelectedDate = null;
 					}
 
-					if (!string.IsNullOrEmpty(vacxine.VaccineLotNumber))
+					if (!string.IsNullOrEmpty(vaccine.VaccineLotNumber))
 					{
-						LotNum.Text = vacxine.VaccineLotNumber;
+						LotNum.Text = vaccine.VaccineLotNumber;
 					}
 					else
 					{
 						LotNum.Text = string.Empty;						
 					}
 
-					if (!string.IsNullOrEmpty(vacxine.Route))
+					if (!string.IsNullOrEmpty(vaccine.Route))
 					{
-						Route.Text = vacxine.Route;
+						Route.Text = vaccine.Route;
 					}
 					else
 					{
 						Route.Text = string.Empty;
 					}
 
-					if (!string.IsNullOrEmpty(vacxine.ProcedureCode))
+					if (!string.IsNullOrEmpty(vaccine.ProcedureCode))
 					{
-						ProcedureCode.Text = vacxine.ProcedureCode;
+						ProcedureCode.Text = vaccine.ProcedureCode;
 					}
 					else
 					{
 						ProcedureCode.Text = string.Empty;
 					}
 
-					if (!string.IsNullOrEmpty(vacxine.NDCCode))
+					if (!string.IsNullOrEmpty(vaccine.NDCCode))
 					{
-						NDCCode.Text = vacxine.NDCCode;
+						NDCCode.Text = vaccine.NDCCode;
 					}
 					else
 					{
@@ -722,7 +722,7 @@ namespace mileRel
                 }
                 else if (!string.IsNullOrEmpty(this.VcNameCommonlyUsed))
                 {
-                    _vaccinceName = VcNameCommonlyUsed;
+                    _vaccineName = VcNameCommonlyUsed;
                 }
             }
             catch (Exception ex)
@@ -785,7 +785,7 @@ namespace mileRel
 					DateTime? birthdate = context.talriraPats.Where(pat => pat.PatId == patid).Select(pat => pat.Birthdate).FirstOrDefault();
 					if (birthdate.HasValue)
 					{
-						TimeSpan ageInDays = vaccDate.Subtract(Convert.ToDateTime(birthdate));
+						TimeSpan ageInDays = vaccDate.Subtract(birthdate.Value);
 						double ageinyears = ageInDays.Days / 365;
 						return Math.Round(ageinyears, 4).ToString();
 					}
@@ -936,7 +936,7 @@ namespace mileRel
 			{
 				if (_vcInfo != null)
 				{
-					_vaccinceName = _vcInfo.VaccineName;
+					_vaccineName = _vcInfo.VaccineName;
 					VcSearch.VaccineName = _vcInfo.VaccineName;
 					CVXCode.Text = _vcInfo.CVXCode;
 					StartDate.SelectedDate = _vcInfo.VaccinedDate;
@@ -1021,25 +1021,25 @@ namespace mileRel
 				}
 				else
 				{
-					if (!string.IsNullOrEmpty(_vaccinceName))
+					if (!string.IsNullOrEmpty(_vaccineName))
 					{                        
-						var vacxine = _context.mileRelList.Where(c => c.VaccineName.Trim() == _vaccinceName.Trim()).FirstOrDefault();
+						var vaccine = _context.mileRelList.Where(c => c.VaccineName.Trim() == _vaccineName.Trim()).FirstOrDefault();
                        
-						if (vacxine != null)
+						if (vaccine != null)
 						{
-							VcSearch.VaccineName = vacxine.VaccineName;
-							CVXCode.Text = vacxine.CVXCode;
-							ManufacturerName.Text = vacxine.VaccineManufacturer;
-							MVXCode.Text = vacxine.ManufacturerCode;
-							ExpireDate.SelectedDate = vacxine.ExpirationDate;
-							LotNum.Text = vacxine.VaccineLotNumber;
-							ProcedureCode.Text = vacxine.ProcedureCode;
-							NDCCode.Text = vacxine.NDCCode;
-							Route.Text = vacxine.Route;
+							VcSearch.VaccineName = vaccine.VaccineName;
+							CVXCode.Text = vaccine.CVXCode;
+							ManufacturerName.Text = vaccine.VaccineManufacturer;
+							MVXCode.Text = vaccine.ManufacturerCode;
+							ExpireDate.SelectedDate = vaccine.ExpirationDate;
+							LotNum.Text = vaccine.VaccineLotNumber;
+							ProcedureCode.Text = vaccine.ProcedureCode;
+							NDCCode.Text = vaccine.NDCCode;
+							Route.Text = vaccine.Route;
 						}
 						else
 						{
-							VcSearch.VaccineName = _vaccinceName.Trim();
+							VcSearch.VaccineName = _vaccineName.Trim();
 						}
 					}
 					StartDate.SelectedDate = _dateofvisit;
