@@ -323,11 +323,7 @@ namespace mileRel
             // A row counts as pending when RemovedDate is null, IsSubmittedToRegistry and
             // IsHistory are null or false, and VaccineIsSelected is true. An empty result means
             // the transaction row is still saved and no vaccine row is changed.
-            var list = _context.mileRel.Where(c => c.PatId == this._patId && c.RemovedDate == default(DateTime?) &&
-                    ((c.IsSubmittedToRegistry.HasValue == false) ||
-                    (c.IsSubmittedToRegistry == false)) &&
-                    ((c.IsHistory.HasValue == false) || (c.IsHistory == false)) && c.VaccineIsSelected == true)
-                    .ToList();
+            var list = ImmunizationHL7Controller.PendingVaccinations(_context, this._patId).ToList();
 
             if (list != null)
             {

@@ -230,18 +230,22 @@ namespace mileRel.Controller
         }
 
         /// <summary>
-        /// The vaccinations waiting to be sent, the same rows RegisteryEditForm links to the
-        /// registry transaction: not removed, not submitted, not history, selected.
+        /// The patient's vaccinations waiting to be sent: not removed, not submitted, not history,
+        /// selected. The message reports these rows, and RegisteryEditForm links the same rows to
+        /// the registry transaction.
         /// </summary>
+        internal static IQueryable<Ehr_Vc> PendingVaccinations(Ehr_VcEntities context, string patId)
+        {
+            return context.mileRel.Where(c => c.PatId == patId && c.RemovedDate == default(DateTime?) &&
+                    ((c.IsSubmittedToRegistry.HasValue == false) || (c.IsSubmittedToRegistry == false)) &&
+                    ((c.IsHistory.HasValue == false) || (c.IsHistory == false)) && c.VaccineIsSelected == true);
+        }
+
         private List<ImmunizationPackage> GetPackageList()
         {
             List<ImmunizationPackage> packageList = new List<ImmunizationPackage>();
 
-            var list = _context.mileRel.Where(c => c.PatId == this._patId && c.RemovedDate == default(DateTime?) &&
-                    ((c.IsSubmittedToRegistry.HasValue == false) || (c.IsSubmittedToRegistry == false)) &&
-                    ((c.IsHistory.HasValue == false) || (c.IsHistory == false)) && c.VaccineIsSelected == true)
-                    .ToList()
-                    .OrderBy(c => c.EnteredDate);
+            var list = PendingVaccinations(_context, _patId).ToList().OrderBy(c => c.EnteredDate);
 
             foreach (Ehr_Vc vc in list)
             {
