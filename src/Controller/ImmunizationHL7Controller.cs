@@ -19,10 +19,6 @@ namespace mileRel.Controller
     {
         private Ehr_VcEntities _context;
         private string _patId = string.Empty;
-        private string _dctId = string.Empty;
-        private string _fclId = string.Empty;
-        private string _userId = string.Empty;
-        private DateTime? _dateOfVisit;
         private ImmunizationAdditionalInfo _addInfo;
         private RegistryAdditionalInfo _registryInfo;
         private List<VcCodeSet> _codeSets;
@@ -50,16 +46,16 @@ namespace mileRel.Controller
             { "69764-9", "Document type" },
         };
 
+        /// <summary>
+        /// Takes what the registry window hands in; the message reads only the patient's rows, the
+        /// two info objects and the code sets, not the doctor, facility, user or visit date.
+        /// </summary>
         public ImmunizationHL7Controller(string patId, string dctId, string fclId, string userId, DateTime? dateOfVisit, ImmunizationAdditionalInfo addInfo, RegistryAdditionalInfo registryInfo, List<VcCodeSet> codeSets)
         {
             //start create the LINQ context
             _context = new Ehr_VcEntities(talriraCm_ConnStr.ConnStr.EFConnectionString(_metaData));
 
             _patId = patId;
-            _dctId = dctId;
-            _fclId = fclId;
-            _userId = userId;
-            _dateOfVisit = dateOfVisit;
             _addInfo = addInfo;
             _registryInfo = registryInfo;
             _codeSets = codeSets ?? new List<VcCodeSet>();
